@@ -1,0 +1,191 @@
+using System;
+using UnityEngine;
+using UnityEngine.Events;
+
+[Serializable]
+public class RotateContinuously : MonoBehaviour
+{
+	public float rotationSpeed;
+
+	public bool randomizeSpeed;
+
+	public float rotationSpeedMin;
+
+	public float rotationSpeedMax;
+
+	public bool rotateOnWorldX;
+
+	public bool rotateOnWorldY;
+
+	public bool rotateOnWorldZ;
+
+	public bool rotateOnLocalX;
+
+	public bool rotateOnLocalY;
+
+	public bool rotateOnLocalZ;
+
+	public bool resetToStartRotation;
+
+	public bool worldRotation;
+
+	public bool localRotation;
+
+	private float startRotationX;
+
+	private float startRotationY;
+
+	private float startRotationZ;
+
+	private float timeMultiplier;
+
+	public bool useDeltaTime;
+
+	public bool useRealTime;
+
+	private float realTime;
+
+	private int currentQualityLevel;
+
+	private bool animate;
+
+	public bool isAnimating;
+
+	public bool watchForMovement;
+
+	public GameObject watchedObject;
+
+	public Vector3 startPosition;
+
+	public RotateContinuously()
+	{
+		rotationSpeed = 100f;
+		rotationSpeedMin = 80f;
+		rotationSpeedMax = 110f;
+		worldRotation = true;
+		useDeltaTime = true;
+		animate = true;
+		isAnimating = true;
+	}
+
+	public void Start()
+	{
+		bool flag = true;
+		currentQualityLevel = QualitySettings.GetQualityLevel();
+		// Quality level 1 turns the spin off for the whole life of the component.
+		if (currentQualityLevel == 1)
+		{
+			animate = false;
+		}
+		// World rotation wins: if both modes are ticked, local is cleared here.
+		if (worldRotation == flag)
+		{
+			// Stores raw quaternion components, not Euler angles.
+			startRotationX = this.transform.rotation.x;
+			startRotationY = this.transform.rotation.y;
+			startRotationZ = this.transform.rotation.z;
+			localRotation = false;
+		}
+		if (localRotation == flag)
+		{
+			startRotationX = this.transform.localRotation.x;
+			startRotationY = this.transform.localRotation.y;
+			startRotationZ = this.transform.localRotation.z;
+		}
+		// When watching, isAnimating is forced on as soon as the MenuVehicleHolder leaves its
+		// start position.
+		if (watchForMovement == flag)
+		{
+			watchedObject = GameObject.FindGameObjectWithTag("MenuVehicleHolder");
+			startPosition = watchedObject.transform.position;
+		}
+	}
+
+	public void OnEnable()
+	{
+		bool flag = true;
+		if (randomizeSpeed == flag)
+		{
+			// Re-rolled on every enable, between 80 and 110 by default.
+			rotationSpeed = UnityEngine.Random.Range(rotationSpeedMin, rotationSpeedMax);
+		}
+		if (resetToStartRotation == flag)
+		{
+			if (worldRotation == flag)
+			{
+				// Writes back only x, y, z; w is left as it was, so the result can differ from the
+				// start rotation if the object has turned.
+				Quaternion quaternion = this.transform.rotation;
+				quaternion.x = startRotationX;
+				this.transform.rotation = quaternion;
+				Quaternion quaternion2 = this.transform.rotation;
+				quaternion2.y = startRotationY;
+				this.transform.rotation = quaternion2;
+				Quaternion quaternion3 = this.transform.rotation;
+				quaternion3.z = startRotationZ;
+				this.transform.rotation = quaternion3;
+			}
+			if (localRotation == flag)
+			{
+				Quaternion quaternion = this.transform.localRotation;
+				quaternion.x = startRotationX;
+				this.transform.localRotation = quaternion;
+				Quaternion quaternion2 = this.transform.localRotation;
+				quaternion2.y = startRotationY;
+				this.transform.localRotation = quaternion2;
+				Quaternion quaternion3 = this.transform.localRotation;
+				quaternion3.z = startRotationZ;
+				this.transform.localRotation = quaternion3;
+			}
+		}
+	}
+
+	public void Update()
+	{
+		bool flag = true;
+		if (watchForMovement == flag && watchedObject.transform.position != startPosition)
+		{
+			isAnimating = true;
+		}
+		if (animate == flag)
+		{
+			// useDeltaTime overrides useRealTime by clearing it each frame.
+			if (useDeltaTime == flag)
+			{
+				timeMultiplier = Time.deltaTime;
+				useRealTime = false;
+			}
+			if (useRealTime == flag)
+			{
+				// realTime starts at 0, so the first frame in this mode applies the whole time
+				// since startup.
+				timeMultiplier = Time.realtimeSinceStartup - realTime;
+				realTime = Time.realtimeSinceStartup;
+			}
+			if (rotateOnWorldX == flag && isAnimating == flag)
+			{
+				this.transform.Rotate(timeMultiplier * rotationSpeed, 0f, 0f, Space.World);
+			}
+			if (rotateOnWorldY == flag && isAnimating == flag)
+			{
+				this.transform.Rotate(0f, timeMultiplier * rotationSpeed, 0f, Space.World);
+			}
+			if (rotateOnWorldZ == flag && isAnimating == flag)
+			{
+				this.transform.Rotate(0f, 0f, timeMultiplier * rotationSpeed, Space.World);
+			}
+			if (rotateOnLocalX == flag && isAnimating == flag)
+			{
+				this.transform.Rotate(timeMultiplier * rotationSpeed, 0f, 0f);
+			}
+			if (rotateOnLocalY == flag && isAnimating == flag)
+			{
+				this.transform.Rotate(0f, timeMultiplier * rotationSpeed, 0f);
+			}
+			if (rotateOnLocalZ == flag && isAnimating == flag)
+			{
+				this.transform.Rotate(0f, 0f, timeMultiplier * rotationSpeed);
+			}
+		}
+	}
+}
