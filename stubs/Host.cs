@@ -47,16 +47,20 @@ namespace UnityEngine
 		/// <summary>The scene the last load built.</summary>
 		public static string scene { get; private set; }
 
+		/// <summary>Exceptions the scripts threw, in order.</summary>
+		public static readonly List<Exception> errors = new List<Exception>();
+
 		/// <summary>URLs the game asked to open, in order.</summary>
 		public static readonly List<string> openedUrls = new List<string>();
 
 		/// <summary>Clears every object, scene builder, timer, input and saved preference.</summary>
 		public static void Reset()
 		{
-			objects.Clear(); routines.Clear(); invokes.Clear(); doomed.Clear(); scenes.Clear(); unawoken.Clear(); openedUrls.Clear();
+			objects.Clear(); routines.Clear(); invokes.Clear(); doomed.Clear(); scenes.Clear(); unawoken.Clear(); openedUrls.Clear(); errors.Clear();
 			building = 0; frame = 0; scene = null; sceneToLoad = null; loadOperation = null;
 			Time.Reset();
 			AudioSource.played.Clear();
+			Everyplay.Reset();
 			Input.Reset();
 			PlayerPrefs.Reset();
 			Random.InitState(0);
@@ -182,7 +186,13 @@ namespace UnityEngine
 			object[] args = m.GetParameters().Length == 0 ? null : new[] { arg };
 			object result;
 			try { result = m.Invoke(b, args); }
-			catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
+			catch (TargetInvocationException e)
+			{
+				// As in Unity, a script's exception is logged and the frame goes on.
+				errors.Add(e.InnerException);
+				Debug.LogError(b.GetType().Name + "." + name + ": " + e.InnerException);
+				return null;
+			}
 			if (!raw && result is IEnumerator routine && b is MonoBehaviour mb) return StartCoroutine(mb, routine);
 			return result;
 		}
@@ -222,7 +232,15 @@ namespace UnityEngine
 			while (r.stack.Count > 0)
 			{
 				IEnumerator top = r.stack.Peek();
-				if (!top.MoveNext()) { r.stack.Pop(); continue; }
+				bool more;
+				try { more = top.MoveNext(); }
+				catch (Exception e)
+				{
+					errors.Add(e);
+					Debug.LogError(r.owner.GetType().Name + " coroutine: " + e);
+					break;
+				}
+				if (!more) { r.stack.Pop(); continue; }
 				object current = top.Current;
 				if (current is IEnumerator nested) { r.stack.Push(nested); continue; }
 				if (current is WaitForSeconds w) r.resumeAt = Time.timeExact + w.seconds;
@@ -400,7 +418,7 @@ namespace UnityEngine
 				doomed.Remove(d);
 				DestroyNow(d.Value);
 			}
-			if (sceneToLoad != null)
+			if (sceneToLoad != null && loadOperation.allowSceneActivation)
 			{
 				string name = sceneToLoad;
 				AsyncOperation op = loadOperation;
@@ -425,11 +443,19 @@ namespace UnityEngine
 		}
 
 		/// <summary>Puts a finger down on an object (OnMouseDown).</summary>
-		public static void Press(GameObject go) { Send(go, "OnMouseDown", null); }
+		public static void Press(GameObject go) { if (Touchable(go)) Send(go, "OnMouseDown", null); }
+
+		/// <summary>As in Unity, a tap reaches an object only through an enabled collider (or one with none here).</summary>
+		static bool Touchable(GameObject go)
+		{
+			Collider c = go.GetComponent<Collider>();
+			return go.activeInHierarchy && (c == null || c.enabled);
+		}
 
 		/// <summary>Lifts the finger from an object (OnMouseUp, OnMouseUpAsButton).</summary>
 		public static void Release(GameObject go)
 		{
+			if (!Touchable(go)) return;
 			Send(go, "OnMouseUp", null);
 			Send(go, "OnMouseUpAsButton", null);
 		}

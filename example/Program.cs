@@ -1,0 +1,97 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+
+/// <summary>
+/// The start: plays the engine's part for the game's scripts. It builds the scenes the game loads,
+/// starts in mainMenu, then reads one command a line and prints what a player would see.
+/// </summary>
+public static class Program
+{
+	static int heard;
+
+	public static void Main(string[] args)
+	{
+		PlayerPrefs.path = Environment.GetEnvironmentVariable("GAME_PREFS") ?? Path.Combine(Environment.CurrentDirectory, "game.prefs");
+		PlayerPrefs.Load();
+		Scenes.Register();
+		Host.LoadScene("mainMenu");
+		Host.Step();
+		Console.WriteLine("scene " + Host.scene);
+		string line;
+		while ((line = Console.ReadLine()) != null)
+		{
+			string[] words = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+			if (words.Length == 0) continue;
+			string argument = string.Join(" ", words.Skip(1));
+			try
+			{
+				if (!Run(words[0], argument)) break;
+			}
+			catch (Exception e)
+			{
+				Console.WriteLine("error: " + e.GetType().Name + ": " + e.Message);
+			}
+			Report();
+		}
+		PlayerPrefs.Save();
+	}
+
+	static float Number(string text) { return float.Parse(text, CultureInfo.InvariantCulture); }
+
+	static bool Run(string command, string argument)
+	{
+		string scene = Host.scene;
+		switch (command)
+		{
+			case "quit":
+				return false;
+			case "tap":
+				GameObject target = GameObject.Find(argument);
+				if (target == null) { Console.WriteLine("nothing active named " + argument); break; }
+				Host.Tap(target);
+				Host.Step();
+				break;
+			case "tilt":
+				Host.Tilt(Number(argument));
+				break;
+			case "touch":
+				string[] parts = argument.Split(' ');
+				var touch = new Touch { phase = (TouchPhase)Enum.Parse(typeof(TouchPhase), parts[0], true), position = new Vector2(Number(parts[1]), Number(parts[2])) };
+				Input.mousePosition = new Vector3(touch.position.x, touch.position.y, 0f);
+				Host.SetTouches(touch);
+				Host.Step();
+				Host.SetTouches();
+				break;
+			case "wait":
+				Host.Run(Number(argument));
+				break;
+			case "show":
+				Show();
+				break;
+			default:
+				Console.WriteLine("commands: tap NAME, tilt X, touch PHASE X Y, wait SECONDS, show, quit");
+				break;
+		}
+		if (Host.scene != scene) Console.WriteLine("scene " + Host.scene);
+		return true;
+	}
+
+	/// <summary>Prints the sounds asked for since the last command.</summary>
+	static void Report()
+	{
+		if (AudioSource.played.Count > heard) Console.WriteLine("sounds " + string.Join(", ", AudioSource.played.Skip(heard)));
+		heard = AudioSource.played.Count;
+	}
+
+	static void Show()
+	{
+		Console.WriteLine("scene " + Host.scene + ", time " + Time.time.ToString("F1", CultureInfo.InvariantCulture) + "s, time scale " + Time.timeScale.ToString(CultureInfo.InvariantCulture));
+		Console.WriteLine("saved: total ore " + PlayerPrefs.GetInt("Total Ore") + ", high score " + PlayerPrefs.GetInt("High Score") + ", active vehicle " + PlayerPrefs.GetInt("Active Vehicle"));
+		GameObject player = GameObject.FindGameObjectWithTag("Player");
+		if (player != null) Console.WriteLine("player at " + player.transform.position + ", turned " + player.transform.GetChild(0).localEulerAngles);
+		Console.WriteLine("objects: " + string.Join(", ", Host.All().Where(g => g.activeInHierarchy && g.transform.parent == null).Select(g => g.name).Distinct()));
+	}
+}
