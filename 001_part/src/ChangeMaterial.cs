@@ -373,12 +373,11 @@ private int activeVehicle; //keep track of which vehicle is active so that we us
 		        // pick the prop's own preset indices. Example: activeColor 2 with tint1Int 2 uses
 		        // materialsArray[2].
 		        if (isProp == i) { //assign the values to these defaultInt, etc, numbers--these props use these materials for their colors ALWAYS.
-		       // For a non-prop, this block is skipped. If randomize is also off and activeColor
-		       // is not 10, the renderer keeps whatever material it already had.
 		       if (activeColor == 1) {GetComponent<Renderer>().material=materialsArray[defaultInt];}
 		        if (activeColor == 2) {GetComponent<Renderer>().material=materialsArray[tint1Int];}
 		         if (activeColor == 3) {GetComponent<Renderer>().material=materialsArray[tint2Int];}
 		        }
+		        if (isProp != i && activeColor != 10) {GetComponent<Renderer>().material=materialsArray[activeColor];} //a non-prop takes its stored color's entry; stock (10) is set just below
 		      // Runs after the prop block, so stock (10) wins for props and non-props alike and
 		      // always uses index 0.
 		      if (activeColor == 10) {GetComponent<Renderer>().material=materialsArray[0];} //for EVERY object that can be chosen as a color/skin, num 10 is hardcoded as the unpriced--even if it's prop, we assign it the default color.

@@ -33,9 +33,9 @@ public class CodeEntryManager : MonoBehaviour
 	public CodeEntryManager()
 	{
 		oreReward = 1200;
-		// Both start true, so no check runs until something sets codeFullSequenceCorrect to false.
+		// The full-sequence flag starts false so the eighth press is checked.
 		codeProgressCorrect = true;
-		codeFullSequenceCorrect = true;
+		codeFullSequenceCorrect = false;
 	}
 
 	public virtual void Awake()

@@ -206,137 +206,137 @@ public class MassUpgrading : UnityEngine.MonoBehaviour
 			if (activeVehicle == 19)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleNineteenMass");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenMassUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleNineteenMassUpgradeBaseCost");
 			}
 			if (activeVehicle == 20)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleTwentyMass");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenMassUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleTwentyMassUpgradeBaseCost");
 			}
 			if (activeVehicle == 21)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleTwentyoneMass");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenMassUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleTwentyoneMassUpgradeBaseCost");
 			}
 			if (activeVehicle == 22)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleTwentytwoMass");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenMassUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleTwentytwoMassUpgradeBaseCost");
 			}
 			if (activeVehicle == 23)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleTwentythreeMass");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenMassUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleTwentythreeMassUpgradeBaseCost");
 			}
 			if (activeVehicle == 24)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleTwentyfourMass");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenMassUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleTwentyfourMassUpgradeBaseCost");
 			}
 			if (activeVehicle == 25)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleTwentyfiveMass");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenMassUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleTwentyfiveMassUpgradeBaseCost");
 			}
 			if (activeVehicle == 26)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleTwentysixMass");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenMassUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleTwentysixMassUpgradeBaseCost");
 			}
 			if (activeVehicle == 27)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleTwentysevenMass");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenMassUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleTwentysevenMassUpgradeBaseCost");
 			}
 			if (activeVehicle == 28)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleTwentyeightMass");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenMassUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleTwentyeightMassUpgradeBaseCost");
 			}
 			if (activeVehicle == 29)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleTwentynineMass");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenMassUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleTwentynineMassUpgradeBaseCost");
 			}
 			if (activeVehicle == 30)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleThirtyMass");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenMassUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleThirtyMassUpgradeBaseCost");
 			}
 			if (activeVehicle == 31)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleThirtyoneMass");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenMassUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleThirtyoneMassUpgradeBaseCost");
 			}
 			if (activeVehicle == 32)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleThirtytwoMass");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenMassUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleThirtytwoMassUpgradeBaseCost");
 			}
 			if (activeVehicle == 33)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleThirtythreeMass");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenMassUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleThirtythreeMassUpgradeBaseCost");
 			}
 			if (activeVehicle == 34)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleThirtyfourMass");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenMassUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleThirtyfourMassUpgradeBaseCost");
 			}
 			if (activeVehicle == 35)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleThirtyfiveMass");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenMassUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleThirtyfiveMassUpgradeBaseCost");
 			}
 			if (activeVehicle == 36)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleThirtysixMass");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenMassUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleThirtysixMassUpgradeBaseCost");
 			}
 			if (activeVehicle == 37)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleThirtysevenMass");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenMassUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleThirtysevenMassUpgradeBaseCost");
 			}
 			if (activeVehicle == 38)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleThirtyeightMass");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenMassUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleThirtyeightMassUpgradeBaseCost");
 			}
 			if (activeVehicle == 39)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleThirtynineMass");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenMassUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleThirtynineMassUpgradeBaseCost");
 			}
 			if (activeVehicle == 40)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleFortyMass");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenMassUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleFortyMassUpgradeBaseCost");
 			}
 			if (activeVehicle == 41)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleFortyoneMass");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenMassUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleFortyoneMassUpgradeBaseCost");
 			}
 			if (activeVehicle == 42)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleFortytwoMass");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenMassUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleFortytwoMassUpgradeBaseCost");
 			}
 			if (activeVehicle == 43)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleFortythreeMass");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenMassUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleFortythreeMassUpgradeBaseCost");
 			}
 			if (activeVehicle == 44)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleFortyfourMass");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenMassUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleFortyfourMassUpgradeBaseCost");
 			}
 			if (activeVehicle == 45)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleFortyfiveMass");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenMassUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleFortyfiveMassUpgradeBaseCost");
 			}
 			// Each level's price is a fixed multiple of the base. With basePrice 6 the costs are
 			// 6, 30, 60, 90 and 150, which is 336 in total to reach level 5.

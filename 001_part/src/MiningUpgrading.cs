@@ -290,137 +290,137 @@ public class MiningUpgrading : MonoBehaviour {
 			if (activeVehicle == 19 )
 			{
 				upgradeLevel = PlayerPrefs.GetInt ("VehicleNineteenMining");
-				basePrice = PlayerPrefs.GetInt ("VehicleEighteenMiningUpgradeBaseCost");
+				basePrice = PlayerPrefs.GetInt ("VehicleNineteenMiningUpgradeBaseCost");
 			}
 			if (activeVehicle == 20 )
 			{
 				upgradeLevel = PlayerPrefs.GetInt ("VehicleTwentyMining");
-				basePrice = PlayerPrefs.GetInt ("VehicleEighteenMiningUpgradeBaseCost");
+				basePrice = PlayerPrefs.GetInt ("VehicleTwentyMiningUpgradeBaseCost");
 			}
 			if (activeVehicle == 21 )
 			{
 				upgradeLevel = PlayerPrefs.GetInt ("VehicleTwentyoneMining");
-				basePrice = PlayerPrefs.GetInt ("VehicleEighteenMiningUpgradeBaseCost");
+				basePrice = PlayerPrefs.GetInt ("VehicleTwentyoneMiningUpgradeBaseCost");
 			}
 			if (activeVehicle == 22 )
 			{
 				upgradeLevel = PlayerPrefs.GetInt ("VehicleTwentytwoMining");
-				basePrice = PlayerPrefs.GetInt ("VehicleEighteenMiningUpgradeBaseCost");
+				basePrice = PlayerPrefs.GetInt ("VehicleTwentytwoMiningUpgradeBaseCost");
 			}
 			if (activeVehicle == 23 )
 			{
 				upgradeLevel = PlayerPrefs.GetInt ("VehicleTwentythreeMining");
-				basePrice = PlayerPrefs.GetInt ("VehicleEighteenMiningUpgradeBaseCost");
+				basePrice = PlayerPrefs.GetInt ("VehicleTwentythreeMiningUpgradeBaseCost");
 			}
 			if (activeVehicle == 24 )
 			{
 				upgradeLevel = PlayerPrefs.GetInt ("VehicleTwentyfourMining");
-				basePrice = PlayerPrefs.GetInt ("VehicleEighteenMiningUpgradeBaseCost");
+				basePrice = PlayerPrefs.GetInt ("VehicleTwentyfourMiningUpgradeBaseCost");
 			}
 			if (activeVehicle == 25 )
 			{
 				upgradeLevel = PlayerPrefs.GetInt ("VehicleTwentyfiveMining");
-				basePrice = PlayerPrefs.GetInt ("VehicleEighteenMiningUpgradeBaseCost");
+				basePrice = PlayerPrefs.GetInt ("VehicleTwentyfiveMiningUpgradeBaseCost");
 			}
 			if (activeVehicle == 26 )
 			{
 				upgradeLevel = PlayerPrefs.GetInt ("VehicleTwentysixMining");
-				basePrice = PlayerPrefs.GetInt ("VehicleEighteenMiningUpgradeBaseCost");
+				basePrice = PlayerPrefs.GetInt ("VehicleTwentysixMiningUpgradeBaseCost");
 			}
 			if (activeVehicle == 27 )
 			{
 				upgradeLevel = PlayerPrefs.GetInt ("VehicleTwentysevenMining");
-				basePrice = PlayerPrefs.GetInt ("VehicleEighteenMiningUpgradeBaseCost");
+				basePrice = PlayerPrefs.GetInt ("VehicleTwentysevenMiningUpgradeBaseCost");
 			}
 			if (activeVehicle == 28 )
 			{
 				upgradeLevel = PlayerPrefs.GetInt ("VehicleTwentyeightMining");
-				basePrice = PlayerPrefs.GetInt ("VehicleEighteenMiningUpgradeBaseCost");
+				basePrice = PlayerPrefs.GetInt ("VehicleTwentyeightMiningUpgradeBaseCost");
 			}
 			if (activeVehicle == 29 )
 			{
 				upgradeLevel = PlayerPrefs.GetInt ("VehicleTwentynineMining");
-				basePrice = PlayerPrefs.GetInt ("VehicleEighteenMiningUpgradeBaseCost");
+				basePrice = PlayerPrefs.GetInt ("VehicleTwentynineMiningUpgradeBaseCost");
 			}
 			if (activeVehicle == 30 )
 			{
 				upgradeLevel = PlayerPrefs.GetInt ("VehicleThirtyMining");
-				basePrice = PlayerPrefs.GetInt ("VehicleEighteenMiningUpgradeBaseCost");
+				basePrice = PlayerPrefs.GetInt ("VehicleThirtyMiningUpgradeBaseCost");
 			}
 			if (activeVehicle == 31 )
 			{
 				upgradeLevel = PlayerPrefs.GetInt ("VehicleThirtyoneMining");
-				basePrice = PlayerPrefs.GetInt ("VehicleEighteenMiningUpgradeBaseCost");
+				basePrice = PlayerPrefs.GetInt ("VehicleThirtyoneMiningUpgradeBaseCost");
 			}
 			if (activeVehicle == 32 )
 			{
 				upgradeLevel = PlayerPrefs.GetInt ("VehicleThirtytwoMining");
-				basePrice = PlayerPrefs.GetInt ("VehicleEighteenMiningUpgradeBaseCost");
+				basePrice = PlayerPrefs.GetInt ("VehicleThirtytwoMiningUpgradeBaseCost");
 			}
 			if (activeVehicle == 33 )
 			{
 				upgradeLevel = PlayerPrefs.GetInt ("VehicleThirtythreeMining");
-				basePrice = PlayerPrefs.GetInt ("VehicleEighteenMiningUpgradeBaseCost");
+				basePrice = PlayerPrefs.GetInt ("VehicleThirtythreeMiningUpgradeBaseCost");
 			}
 			if (activeVehicle == 34 )
 			{
 				upgradeLevel = PlayerPrefs.GetInt ("VehicleThirtyfourMining");
-				basePrice = PlayerPrefs.GetInt ("VehicleEighteenMiningUpgradeBaseCost");
+				basePrice = PlayerPrefs.GetInt ("VehicleThirtyfourMiningUpgradeBaseCost");
 			}
 			if (activeVehicle == 35 )
 			{
 				upgradeLevel = PlayerPrefs.GetInt ("VehicleThirtyfiveMining");
-				basePrice = PlayerPrefs.GetInt ("VehicleEighteenMiningUpgradeBaseCost");
+				basePrice = PlayerPrefs.GetInt ("VehicleThirtyfiveMiningUpgradeBaseCost");
 			}
 			if (activeVehicle == 36 )
 			{
 				upgradeLevel = PlayerPrefs.GetInt ("VehicleThirtysixMining");
-				basePrice = PlayerPrefs.GetInt ("VehicleEighteenMiningUpgradeBaseCost");
+				basePrice = PlayerPrefs.GetInt ("VehicleThirtysixMiningUpgradeBaseCost");
 			}
 			if (activeVehicle == 37 )
 			{
 				upgradeLevel = PlayerPrefs.GetInt ("VehicleThirtysevenMining");
-				basePrice = PlayerPrefs.GetInt ("VehicleEighteenMiningUpgradeBaseCost");
+				basePrice = PlayerPrefs.GetInt ("VehicleThirtysevenMiningUpgradeBaseCost");
 			}
 			if (activeVehicle == 38 )
 			{
 				upgradeLevel = PlayerPrefs.GetInt ("VehicleThirtyeightMining");
-				basePrice = PlayerPrefs.GetInt ("VehicleEighteenMiningUpgradeBaseCost");
+				basePrice = PlayerPrefs.GetInt ("VehicleThirtyeightMiningUpgradeBaseCost");
 			}
 			if (activeVehicle == 39 )
 			{
 				upgradeLevel = PlayerPrefs.GetInt ("VehicleThirtynineMining");
-				basePrice = PlayerPrefs.GetInt ("VehicleEighteenMiningUpgradeBaseCost");
+				basePrice = PlayerPrefs.GetInt ("VehicleThirtynineMiningUpgradeBaseCost");
 			}
 			if (activeVehicle == 40 )
 			{
 				upgradeLevel = PlayerPrefs.GetInt ("VehicleFortyMining");
-				basePrice = PlayerPrefs.GetInt ("VehicleEighteenMiningUpgradeBaseCost");
+				basePrice = PlayerPrefs.GetInt ("VehicleFortyMiningUpgradeBaseCost");
 			}
 			if (activeVehicle == 41 )
 			{	
 				upgradeLevel = PlayerPrefs.GetInt ("VehicleFortyoneMining");	
-				basePrice = PlayerPrefs.GetInt ("VehicleEighteenMiningUpgradeBaseCost");	
+				basePrice = PlayerPrefs.GetInt ("VehicleFortyoneMiningUpgradeBaseCost");	
 			}	
 			if (activeVehicle == 42 )
 			{
 				upgradeLevel = PlayerPrefs.GetInt ("VehicleFortytwoMining");	
-				basePrice = PlayerPrefs.GetInt ("VehicleEighteenMiningUpgradeBaseCost");
+				basePrice = PlayerPrefs.GetInt ("VehicleFortytwoMiningUpgradeBaseCost");
 			}
 			if (activeVehicle == 43 )
 			{
 				upgradeLevel = PlayerPrefs.GetInt ("VehicleFortythreeMining");
-				basePrice = PlayerPrefs.GetInt ("VehicleEighteenMiningUpgradeBaseCost");
+				basePrice = PlayerPrefs.GetInt ("VehicleFortythreeMiningUpgradeBaseCost");
 			}
 			if (activeVehicle == 44 )
 			{
 				upgradeLevel = PlayerPrefs.GetInt ("VehicleFortyfourMining");
-				basePrice = PlayerPrefs.GetInt ("VehicleEighteenMiningUpgradeBaseCost");
+				basePrice = PlayerPrefs.GetInt ("VehicleFortyfourMiningUpgradeBaseCost");
 			}
 			if (activeVehicle == 45 )
 			{
 				upgradeLevel = PlayerPrefs.GetInt ("VehicleFortyfiveMining");
-				basePrice = PlayerPrefs.GetInt ("VehicleEighteenMiningUpgradeBaseCost");
+				basePrice = PlayerPrefs.GetInt ("VehicleFortyfiveMiningUpgradeBaseCost");
 			}							
 			
 			// Prices for the step out of each level are multiples of basePrice. With a base of 10,

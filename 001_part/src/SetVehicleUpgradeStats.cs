@@ -674,9 +674,7 @@ public class SetVehicleUpgradeStats : MonoBehaviour
 			if (speedLevelFromSave == 2) { speedModifier = .3f; boostModifier = 1.3f;}
 			if (speedLevelFromSave == 3) { speedModifier = .4f; boostModifier = 1.4f;}	
 			if (speedLevelFromSave == 4) { speedModifier = .5f; boostModifier = 1.5f;}	
-			// Vehicle 24's level 5 keeps level 4's speed of 0.5 and raises only the boost, to
-			// 1.55.
-			if (speedLevelFromSave == 5) { speedModifier = .5f; boostModifier = 1.55f;}	
+			if (speedLevelFromSave == 5) { speedModifier = .6f; boostModifier = 1.6f;}	
 			if (massLevelFromSave == 0) massModifier = 0.59f;
 			if (massLevelFromSave == 1) massModifier = 0.694f;
 			if (massLevelFromSave == 2) massModifier = 0.746f;

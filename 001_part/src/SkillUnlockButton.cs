@@ -305,7 +305,7 @@ public class SkillUnlockButton : MonoBehaviour
 		UnityEngine.Debug.Log("Skill Buy Button Mouse Up as Button");
 		// Rereads the stored total instead of trusting the once-per-second poll.
 		availableOre = PlayerPrefs.GetInt("Total Ore");
-		if (tappable == num && availableOre >= skillUnlockCost)
+		if (buttonsEnabled == num && tappable == num && availableOre >= skillUnlockCost)
 		{
 			tappable = false;
 			// Ore is deducted and written back before the roll starts, so it is spent even if the

@@ -293,163 +293,163 @@ public class SpeedUpgrading : UnityEngine.MonoBehaviour
 			if (activeVehicle == 19)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleNineteenSpeed");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenSpeedUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleNineteenSpeedUpgradeBaseCost");
 			}
 
 			if (activeVehicle == 20)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleTwentySpeed");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenSpeedUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleTwentySpeedUpgradeBaseCost");
 			}
 
 			if (activeVehicle == 21)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleTwentyoneSpeed");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenSpeedUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleTwentyoneSpeedUpgradeBaseCost");
 			}
 
 			if (activeVehicle == 22)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleTwentytwoSpeed");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenSpeedUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleTwentytwoSpeedUpgradeBaseCost");
 			}
 
 			if (activeVehicle == 23)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleTwentythreeSpeed");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenSpeedUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleTwentythreeSpeedUpgradeBaseCost");
 			}
 
 			if (activeVehicle == 24)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleTwentyfourSpeed");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenSpeedUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleTwentyfourSpeedUpgradeBaseCost");
 			}
 
 			if (activeVehicle == 25)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleTwentyfiveSpeed");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenSpeedUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleTwentyfiveSpeedUpgradeBaseCost");
 			}
 
 			if (activeVehicle == 26)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleTwentysixSpeed");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenSpeedUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleTwentysixSpeedUpgradeBaseCost");
 			}
 
 			if (activeVehicle == 27)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleTwentysevenSpeed");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenSpeedUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleTwentysevenSpeedUpgradeBaseCost");
 			}
 
 			if (activeVehicle == 28)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleTwentyeightSpeed");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenSpeedUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleTwentyeightSpeedUpgradeBaseCost");
 			}
 
 			if (activeVehicle == 29)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleTwentynineSpeed");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenSpeedUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleTwentynineSpeedUpgradeBaseCost");
 			}
 
 			if (activeVehicle == 30)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleThirtySpeed");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenSpeedUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleThirtySpeedUpgradeBaseCost");
 			}
 
 			if (activeVehicle == 31)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleThirtyoneSpeed");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenSpeedUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleThirtyoneSpeedUpgradeBaseCost");
 			}
 
 			if (activeVehicle == 32)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleThirtytwoSpeed");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenSpeedUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleThirtytwoSpeedUpgradeBaseCost");
 			}
 
 			if (activeVehicle == 33)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleThirtythreeSpeed");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenSpeedUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleThirtythreeSpeedUpgradeBaseCost");
 			}
 
 			if (activeVehicle == 34)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleThirtyfourSpeed");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenSpeedUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleThirtyfourSpeedUpgradeBaseCost");
 			}
 
 			if (activeVehicle == 35)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleThirtyfiveSpeed");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenSpeedUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleThirtyfiveSpeedUpgradeBaseCost");
 			}
 
 			if (activeVehicle == 36)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleThirtysixSpeed");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenSpeedUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleThirtysixSpeedUpgradeBaseCost");
 			}
 
 			if (activeVehicle == 37)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleThirtysevenSpeed");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenSpeedUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleThirtysevenSpeedUpgradeBaseCost");
 			}
 
 			if (activeVehicle == 38)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleThirtyeightSpeed");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenSpeedUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleThirtyeightSpeedUpgradeBaseCost");
 			}
 
 			if (activeVehicle == 39)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleThirtynineSpeed");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenSpeedUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleThirtynineSpeedUpgradeBaseCost");
 			}
 
 			if (activeVehicle == 40)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleFortySpeed");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenSpeedUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleFortySpeedUpgradeBaseCost");
 			}
 
 			if (activeVehicle == 41)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleFortyoneSpeed");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenSpeedUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleFortyoneSpeedUpgradeBaseCost");
 			}
 
 			if (activeVehicle == 42)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleFortytwoSpeed");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenSpeedUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleFortytwoSpeedUpgradeBaseCost");
 			}
 
 			if (activeVehicle == 43)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleFortythreeSpeed");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenSpeedUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleFortythreeSpeedUpgradeBaseCost");
 			}
 
 			if (activeVehicle == 44)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleFortyfourSpeed");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenSpeedUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleFortyfourSpeedUpgradeBaseCost");
 			}
 
 			if (activeVehicle == 45)
 			{
 				upgradeLevel = UnityEngine.PlayerPrefs.GetInt("VehicleFortyfiveSpeed");
-				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleEighteenSpeedUpgradeBaseCost");
+				basePrice = UnityEngine.PlayerPrefs.GetInt("VehicleFortyfiveSpeedUpgradeBaseCost");
 			}
 
 			speedUpgrade2Price = basePrice * 5;

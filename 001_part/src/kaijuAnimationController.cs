@@ -66,7 +66,7 @@ public class kaijuAnimationController : MonoBehaviour
 	// Use this for initialization
 	public virtual void Start ()
 	{
-
+		falling = true;
 	}
 	
 	// Update is called once per frame
@@ -75,6 +75,8 @@ public class kaijuAnimationController : MonoBehaviour
 		
 		bool checkFalling = true;
 		bool checkRunning = true;
+		if (transform.position.z <= ZStartRunningPosition) running = true;
+		if (collapse) reduceDownwardMovement = true;
 		
 		//This refers to having the kaiju falling onto the tracks like a tree branch.
 		if (falling == checkFalling)

@@ -398,12 +398,11 @@ public partial class PlayerMovement : MonoBehaviour
                 }
             }
         }
-        // Uses the jumpStartHeight from the last normal jump or from Start, because the walrus
-        // jump does not record it.
         if (walrusJump == true)
         {
             if (!startHeightLogged)
             {
+                jumpStartHeight = this.transform.position.y;
                 jumpRotationXSpeed = Random.Range(jumpRotationXMin, jumpRotationXMax);
                 jumpRotationZSpeed = Random.Range(jumpRotationZMin, jumpRotationZMax);
                 startHeightLogged = true;
@@ -1689,12 +1688,12 @@ public partial class PlayerMovement : MonoBehaviour
             {
                 Instantiate(particleExplosion, this.transform.position, Quaternion.Euler(90, 0, 0));
                 lastSplash = Time.time;
+                targetSFXScript.splash = true;
 
-                // The sound and shake play only on the first splash of a series.
+                // The shake plays only on the first splash of a series.
                 if (useCameraShakeBursts == true && splashCount == 0)
                 {
                     currentPenalty = beachWaterPoolPenalty / 10;
-                    targetSFXScript.splash = true;
                     shakeBurst = true;
                 }
 
@@ -2228,6 +2227,11 @@ public partial class PlayerMovement : MonoBehaviour
             targetSFXScript.cuteBounce = true;
             iceyPenguinCol = true;
 
+            if (useCameraShakeBursts == true)
+            {
+                currentPenalty = (iceyPenguinPenalty) / 10;
+                shakeBurst = true;
+            }
 
             yield return new WaitForSeconds(0.2f);
             iceyPenguinCol = false;
