@@ -135,6 +135,8 @@ public static class Scenes
 		movement.camera2 = transitionCamera;
 		movement.dragPoint = Make("DragPoint", "Untagged", player, 0f, 0f, -1f).transform;
 		movement.delayBeforeDeathPossible = 2f;
+		movement.destructionPositionZ = -8f;
+		movement.destructionPositionY = -10f;
 		return movement;
 	}
 

@@ -36,6 +36,7 @@ namespace UnityEngine
 		static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
 		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
 		static readonly List<Component> unawoken = new List<Component>();
+		static readonly List<KeyValuePair<GameObject, GameObject>> contacts = new List<KeyValuePair<GameObject, GameObject>>();
 		static int building;
 		static int counter;
 		static string sceneToLoad;
@@ -56,11 +57,13 @@ namespace UnityEngine
 		/// <summary>Clears every object, scene builder, timer, input and saved preference.</summary>
 		public static void Reset()
 		{
-			objects.Clear(); routines.Clear(); invokes.Clear(); doomed.Clear(); scenes.Clear(); unawoken.Clear(); openedUrls.Clear(); errors.Clear();
+			objects.Clear(); routines.Clear(); invokes.Clear(); doomed.Clear(); scenes.Clear(); unawoken.Clear(); contacts.Clear(); openedUrls.Clear(); errors.Clear();
 			building = 0; frame = 0; scene = null; sceneToLoad = null; loadOperation = null;
 			Time.Reset();
 			AudioSource.played.Clear();
 			Everyplay.Reset();
+			Social.Reset();
+			Analytics.Analytics.Reset();
 			Input.Reset();
 			PlayerPrefs.Reset();
 			Random.InitState(0);
@@ -391,6 +394,9 @@ namespace UnityEngine
 			{
 				Time.BeginFixed();
 				foreach (Behaviour b in live) if (Alive(b)) Call(b, "FixedUpdate");
+				contacts.RemoveAll(p => p.Key.destroyed || p.Value.destroyed);
+				foreach (var p in contacts.ToList())
+					if (p.Key.activeInHierarchy && p.Value.activeInHierarchy) Contact(p.Key, p.Value, "OnTriggerStay");
 				Time.EndFixed();
 			}
 			foreach (Behaviour b in live) if (Alive(b)) Call(b, "Update");
@@ -461,10 +467,18 @@ namespace UnityEngine
 		}
 
 		/// <summary>Makes two objects touch: OnTriggerEnter on both, each given the other's collider.</summary>
-		public static void Touch(GameObject a, GameObject b) { Contact(a, b, "OnTriggerEnter"); }
+		public static void Touch(GameObject a, GameObject b)
+		{
+			contacts.Add(new KeyValuePair<GameObject, GameObject>(a, b));
+			Contact(a, b, "OnTriggerEnter");
+		}
 
 		/// <summary>Makes two touching objects part: OnTriggerExit on both.</summary>
-		public static void Part(GameObject a, GameObject b) { Contact(a, b, "OnTriggerExit"); }
+		public static void Part(GameObject a, GameObject b)
+		{
+			contacts.RemoveAll(p => p.Key == a && p.Value == b || p.Key == b && p.Value == a);
+			Contact(a, b, "OnTriggerExit");
+		}
 
 		static void Contact(GameObject a, GameObject b, string message)
 		{

@@ -205,6 +205,8 @@ public class GameController : MonoBehaviour
 			
 			results.SetActive (true);
 			
+			resultsSetActive = true;
+			
 			AnalyticsCustomEvents targetAnalyticsScript = (AnalyticsCustomEvents)GetComponent(typeof(AnalyticsCustomEvents));
 			
 			targetAnalyticsScript.score = score;
@@ -228,8 +230,6 @@ public class GameController : MonoBehaviour
 				newHighScore.SetActive(true);
 				
 			}
-			
-			resultsSetActive = true;
 			
 		}
 		
