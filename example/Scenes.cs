@@ -5,7 +5,7 @@ using UnityEngine;
 /// Plays the part of Unity's scene files: one builder per scene the game loads, making the objects,
 /// tags and inspector values that scene's scripts need. Art is a blank placeholder.
 /// </summary>
-public static class Scenes
+public static partial class Scenes
 {
 	public static void Register()
 	{
@@ -40,6 +40,38 @@ public static class Scenes
 		return clips;
 	}
 
+	/// <summary>A 3D digit counter: nine places, each a set of ten digit objects 0-9.</summary>
+	public static IntToArray Counter(string name, GameObject parent = null)
+	{
+		GameObject go = Make(name, "Untagged", parent);
+		var counter = go.AddComponent<IntToArray>();
+		var sets = new GameObject[9][];
+		for (int place = 0; place < 9; place++)
+		{
+			sets[place] = new GameObject[10];
+			for (int d = 0; d < 10; d++)
+			{
+				sets[place][d] = Make(name + " " + place + ":" + d, "Untagged", go, -place);
+				sets[place][d].SetActive(false);
+			}
+		}
+		counter.numberSet0 = sets[0]; counter.numberSet1 = sets[1]; counter.numberSet2 = sets[2];
+		counter.numberSet3 = sets[3]; counter.numberSet4 = sets[4]; counter.numberSet5 = sets[5];
+		counter.numberSet6 = sets[6]; counter.numberSet7 = sets[7]; counter.numberSet8 = sets[8];
+		return counter;
+	}
+
+	/// <summary>What a counter shows: its lit digit objects read as a number, or "" when none is lit.</summary>
+	public static string Shown(IntToArray counter)
+	{
+		GameObject[][] sets = { counter.numberSet0, counter.numberSet1, counter.numberSet2, counter.numberSet3, counter.numberSet4, counter.numberSet5, counter.numberSet6, counter.numberSet7, counter.numberSet8 };
+		string shown = "";
+		foreach (GameObject[] set in sets)
+			for (int d = 0; d < set.Length; d++)
+				if (set[d].activeSelf) { shown = d + shown; break; }
+		return shown;
+	}
+
 	public static SFXControllerJavaScript Sound(bool menu)
 	{
 		GameObject go = Make("SFXController", "SFXController");
@@ -48,14 +80,6 @@ public static class Scenes
 		sfx.menu = menu;
 		sfx.soundtrack = Clips("sfx", 40);
 		return sfx;
-	}
-
-	public static void MainMenu()
-	{
-		Make("Main Camera", "MainCamera", null, 0f, 5f, -10f).AddComponent<Camera>();
-		Sound(true);
-		Make("Settings").AddComponent<OnPressGoToSettings>();
-		Make("Credits").AddComponent<OnPressGoToCredits>();
 	}
 
 	public static void Settings()
@@ -92,83 +116,5 @@ public static class Scenes
 	{
 		Make("Main Camera", "MainCamera").AddComponent<Camera>();
 		Back();
-	}
-
-	/// <summary>The run: player vehicle with its cameras, pause control, sounds and boost spawner.</summary>
-	public static void DefaultGame()
-	{
-		Sound(false);
-		GameObject cameraTarget = Make("CameraTarget", "Untagged", null, 0f, 0f, 4f);
-		GameObject mainCamera = Make("Main Camera", "MainCamera", null, 0f, 6f, -8f);
-		mainCamera.AddComponent<Camera>();
-		mainCamera.AddComponent<SmoothLookAt>().target = cameraTarget.transform;
-		GameObject transitionCamera = Make("TransitionCamera", "TransitionCamera");
-		transitionCamera.AddComponent<SmoothLookAt>().target = cameraTarget.transform;
-		GameObject uiCamera = Make("UICamera", "UICamera");
-		uiCamera.AddComponent<SmoothLookAt>().target = cameraTarget.transform;
-		Player(cameraTarget, mainCamera, transitionCamera, uiCamera);
-		Pause();
-		Boosts();
-	}
-
-	public static PlayerMovement Player(GameObject cameraTarget, GameObject mainCamera, GameObject transitionCamera, GameObject uiCamera)
-	{
-		GameObject player = Make("Player", "Player");
-		player.AddComponent<BoxCollider>();
-		GameObject holder = Make("VehicleHolder", "Untagged", player);
-		GameObject bump = Make("VehicleBumpHandler", "Untagged", holder);
-		GameObject mesh = Make("VehicleMesh", "Untagged", bump);
-		Paint(Make("VehicleModel", "Untagged", mesh), "Vehicle");
-		var rotation = holder.AddComponent<VehicleRotation>();
-		rotation.playerRotationSpeed = 60f;
-		rotation.returnSpeed = 30f;
-		var movement = player.AddComponent<PlayerMovement>();
-		movement.playerSpeed = 8f;
-		movement.vehicleHolder = holder;
-		movement.VehicleBumpHandler = bump;
-		movement.vehicleMeshChild = mesh.transform;
-		movement.cameraTarget = cameraTarget.transform;
-		movement.cameraMain = mainCamera.transform;
-		movement.cameraTransition = transitionCamera.transform;
-		movement.cameraUI = uiCamera.transform;
-		movement.camera1 = mainCamera;
-		movement.camera2 = transitionCamera;
-		movement.dragPoint = Make("DragPoint", "Untagged", player, 0f, 0f, -1f).transform;
-		movement.delayBeforeDeathPossible = 2f;
-		movement.destructionPositionZ = -8f;
-		movement.destructionPositionY = -10f;
-		return movement;
-	}
-
-	public static PauseButton Pause()
-	{
-		GameObject frame = Make("PauseFrame");
-		frame.SetActive(false);
-		GameObject cube = Make("PauseCube", "PauseCube");
-		var pause = cube.AddComponent<PauseButton>();
-		pause.pauseFrame = frame;
-		pause.pauseOnAppClose = true;
-		pause.otherPauseScripts = new GameObject[5];
-		for (int i = 0; i < 5; i++)
-		{
-			GameObject other = Make("PauseControl" + i);
-			other.AddComponent<PauseButton>().pauseFrame = frame;
-			pause.otherPauseScripts[i] = other;
-		}
-		return pause;
-	}
-
-	/// <summary>The boost spawner above the track and the pools it draws from.</summary>
-	public static BoostFireScript Boosts()
-	{
-		GameObject boost = Host.Prefab(Make("Boost", "Boost"));
-		Paint(boost, "Boost");
-		var pool = Make("BoostPool").AddComponent<NewBoostPoolerScript>();
-		pool.pooledBoost = boost;
-		GameObject banana = Host.Prefab(Make("Banana", "Banana"));
-		Paint(banana, "Banana");
-		var bananas = Make("BananaPool").AddComponent<NewBananaPoolerScript>();
-		bananas.pooledBanana = banana;
-		return Make("BoostFire", "Untagged", null, 0f, 0f, 60f).AddComponent<BoostFireScript>();
 	}
 }
