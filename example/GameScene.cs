@@ -17,6 +17,7 @@ public static partial class Scenes
 		Player(cameraTarget, mainCamera, transitionCamera, uiCamera);
 		Pause();
 		Boosts();
+		RunWorld();
 	}
 
 	public static PlayerMovement Player(GameObject cameraTarget, GameObject mainCamera, GameObject transitionCamera, GameObject uiCamera)

@@ -87,13 +87,12 @@ public static partial class Scenes
 		Make("Main Camera", "MainCamera").AddComponent<Camera>();
 		Sound(true);
 		Make("ToggleShake").AddComponent<ToggleShake>().shakeToggles = Pair("Shake");
-		Make("ToggleReplay").AddComponent<ToggleReplay>().replayToggles = Pair("Replay");
+		Make("ReplayToggle").AddComponent<ToggleReplay>().replayToggles = Pair("Replay");
 		Make("ClassicMode").AddComponent<ClassicModeToggle>().classicToggles = Pair("Classic");
 		Make("ClearSaves").AddComponent<DebugClearPrefs>();
 		var ore = Make("AddOre").AddComponent<DebugSetOre1000>();
 		ore.rend = Paint(ore.gameObject, "AddOre");
 		ore.col = ore.gameObject.AddComponent<BoxCollider>();
-		ore.rend.enabled = ore.col.enabled = false;
 		Back();
 	}
 
@@ -103,12 +102,12 @@ public static partial class Scenes
 		return new[] { Make(name + " On"), Make(name + " Off") };
 	}
 
-	/// <summary>The button that preloads the menu and returns to it when tapped.</summary>
+	/// <summary>The menu preloader (tagged loadsMenu) and the button that hands it the way back.</summary>
 	public static OnPressLinkOut Back()
 	{
-		var back = Make("Back", "loadsMenu").AddComponent<OnPressLinkOut>();
+		Make("MenuLoader", "loadsMenu").AddComponent<OnPressLinkOut>().loadsMenu = true;
+		var back = Make("Back").AddComponent<OnPressLinkOut>();
 		back.useLink = false;
-		back.loadsMenu = true;
 		return back;
 	}
 

@@ -38,6 +38,7 @@ namespace UnityEngine
 		static readonly List<Component> unawoken = new List<Component>();
 		static readonly List<KeyValuePair<GameObject, GameObject>> contacts = new List<KeyValuePair<GameObject, GameObject>>();
 		static int building;
+		static bool beforeUpdate;
 		static int counter;
 		static string sceneToLoad;
 		static AsyncOperation loadOperation;
@@ -257,7 +258,8 @@ namespace UnityEngine
 
 		internal static void Invoke(MonoBehaviour owner, string method, float delay, float repeat)
 		{
-			invokes.Add(new Pending { owner = owner, method = method, due = Time.timeExact + delay, repeat = repeat, addedFrame = frame });
+			// Invokes run after Update: one queued earlier in this frame (Start, FixedUpdate) runs this frame.
+			invokes.Add(new Pending { owner = owner, method = method, due = Time.timeExact + delay, repeat = repeat, addedFrame = beforeUpdate ? frame - 1 : frame });
 		}
 
 		internal static void CancelInvoke(MonoBehaviour owner, string method)
@@ -387,6 +389,7 @@ namespace UnityEngine
 		public static void Step(float seconds = 1f / 60f)
 		{
 			frame++;
+			beforeUpdate = true;
 			Time.Advance(seconds);
 			foreach (Behaviour b in Live()) if (!b.started) { b.started = true; Call(b, "Start"); }
 			List<Behaviour> live = Live().Where(b => b.started).ToList();
@@ -399,6 +402,7 @@ namespace UnityEngine
 					if (p.Key.activeInHierarchy && p.Value.activeInHierarchy) Contact(p.Key, p.Value, "OnTriggerStay");
 				Time.EndFixed();
 			}
+			beforeUpdate = false;
 			foreach (Behaviour b in live) if (Alive(b)) Call(b, "Update");
 			foreach (Pending p in invokes.Where(p => p.addedFrame != frame && p.due <= Time.timeExact).ToList())
 			{

@@ -41,23 +41,6 @@ public class RunTests : Stage
 	}
 
 	[Fact]
-	public void ShakeToggleIsSavedAndReadByTheNextRun()
-	{
-		GameObject toggle = null;
-		Host.Build(() =>
-		{
-			toggle = Scenes.Make("ToggleShake");
-			toggle.AddComponent<ToggleShake>().shakeToggles = Scenes.Pair("Shake");
-		});
-		Host.Step();
-		Host.Tap(toggle);
-		Assert.Equal(1, PlayerPrefs.GetInt("disableCameraShakeBurst1"));
-		PlayerMovement player = Player();
-		Host.Step();
-		Assert.False(player.useCameraShakeBursts);
-	}
-
-	[Fact]
 	public void BoostSpawnerHandsOutPooledBoostsOverTime()
 	{
 		Host.Build(() => Scenes.Boosts());

@@ -114,9 +114,6 @@ public class EnvironmentFireScript : MonoBehaviour
 
     void Awake()
     {
-        // This overwrites any inspector value. spawnPoint.transform and transform are then the
-        // same, so the transform.position writes in Fire move the spawn point itself.
-        spawnPoint = this.gameObject;
 
     }
 
@@ -149,9 +146,9 @@ public class EnvironmentFireScript : MonoBehaviour
 
     void FixedUpdate()
     {
-        // spawnPoint is this object (see Awake). While it sits behind fireResetZPosition, every
-        // physics step queues another Fire. Fire re-reads x and z from the spawner, so each
-        // section lands where the spawner is at that moment.
+        // spawnPoint (inspector) is a child of this spawner one section length ahead; the spawner
+        // moves with the sections. Fire lays a section there and moves the spawner onto it, which
+        // carries the spawn point one section on.
         if(spawnPoint.transform.position.z < fireResetZPosition)
         {
             lastShot = 0;
@@ -316,6 +313,7 @@ public class EnvironmentFireScript : MonoBehaviour
                 Debug.Log("GrassyTerrain_001");
 
                 currentLev = UnityEngine.Random.Range(grassyMinLev, grassyMaxLev);
+                numberOfLevelSections++;
             }
 
             else if (numberOfLevelSections >= grassyUpDownSectionNumberThreshold)
