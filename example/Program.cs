@@ -65,6 +65,9 @@ public static class Program
 				Host.Step();
 				Host.SetTouches();
 				break;
+			case "hit":
+				Hit(argument);
+				break;
 			case "wait":
 				Host.Run(Number(argument));
 				break;
@@ -72,11 +75,22 @@ public static class Program
 				Show();
 				break;
 			default:
-				Console.WriteLine("commands: tap NAME, tilt X, touch PHASE X Y, wait SECONDS, show, quit");
+				Console.WriteLine("commands: tap NAME, tilt X, touch PHASE X Y, hit TAG, wait SECONDS, show, quit");
 				break;
 		}
 		if (Host.scene != scene) Console.WriteLine("scene " + Host.scene);
 		return true;
+	}
+
+	/// <summary>No physics runs here: the player touches the nearest active object with the tag, then parts from it.</summary>
+	static void Hit(string tag)
+	{
+		GameObject player = GameObject.FindGameObjectWithTag("Player");
+		GameObject target = GameObject.FindGameObjectsWithTag(tag).OrderBy(g => (g.transform.position - player.transform.position).sqrMagnitude).FirstOrDefault();
+		if (target == null) { Console.WriteLine("nothing active tagged " + tag); return; }
+		Host.Touch(player, target);
+		Host.Run(0.1f);
+		if (player != null && target != null) Host.Part(player, target);
 	}
 
 	/// <summary>Prints the sounds asked for since the last command.</summary>
