@@ -78,7 +78,11 @@ public static class Program
 				Console.WriteLine("commands: tap NAME, tilt X, touch PHASE X Y, hit TAG, wait SECONDS, show, quit");
 				break;
 		}
-		if (Host.scene != scene) Console.WriteLine("scene " + Host.scene);
+		if (Host.scene != scene)
+		{
+			Host.Step();
+			Console.WriteLine("scene " + Host.scene);
+		}
 		return true;
 	}
 
@@ -106,6 +110,8 @@ public static class Program
 		Console.WriteLine("saved: total ore " + PlayerPrefs.GetInt("Total Ore") + ", high score " + PlayerPrefs.GetInt("High Score") + ", active vehicle " + PlayerPrefs.GetInt("Active Vehicle"));
 		GameObject player = GameObject.FindGameObjectWithTag("Player");
 		if (player != null) Console.WriteLine("player at " + player.transform.position + ", turned " + player.transform.GetChild(0).localEulerAngles);
+		foreach (string status in new[] { Scenes.MenuShopStatus() })
+			if (!string.IsNullOrEmpty(status)) Console.WriteLine(status);
 		Console.WriteLine("objects: " + string.Join(", ", Host.All().Where(g => g.activeInHierarchy && g.transform.parent == null).Select(g => g.name).Distinct()));
 	}
 }
