@@ -10,6 +10,7 @@ public static partial class Scenes
 		Gui();
 		MenuVehicles();
 		MenuShop();
+		LinkMenu();
 	}
 
 	/// <summary>The object tagged GUI that reports achievements and analytics for the menu's buttons.</summary>

@@ -11,8 +11,7 @@ public static partial class Scenes
 		sfx.upgradeMin = 2;
 		sfx.upgradeMax = 3;
 		GameObject gui = GameObject.FindWithTag("GUI");
-		IntToArray ore = Counter("ShopOreCounter");
-		ore.mainMenuOreCounter = true;
+		IntToArray ore = Host.Named("Ore").GetComponent<IntToArray>();
 		Upgrades(gui, ore);
 		Skills(ore);
 		CodeEntry(ore);
@@ -66,7 +65,7 @@ public static partial class Scenes
 		T script = button.AddComponent<T>();
 		dynamic d = script;
 		d.oreCounter = ore.gameObject;
-		d.oreCounterVehiclePane = ore.gameObject;
+		d.oreCounterVehiclePane = Host.Named("PaneOre");
 		d.GUIObject = gui;
 		d.skillPaneStatusObject = status.gameObject;
 		d.materials = new[] { new Material(kind + " Affordable"), new Material(kind + " Too Dear") };
@@ -80,7 +79,8 @@ public static partial class Scenes
 		GameObject button = Make("SkillButton", "Untagged", pane, 0f, -2f);
 		Paint(button, "SkillButton");
 		var skill = button.AddComponent<SkillUnlockButton>();
-		skill.oreCounter = skill.oreCounterVehiclePane = ore.gameObject;
+		skill.oreCounter = ore.gameObject;
+		skill.oreCounterVehiclePane = Host.Named("PaneOre");
 		skill.materials = new[] { new Material("Skill Affordable"), new Material("Skill Too Dear") };
 		skill.skillCanvas = Make("SkillCanvas", "Untagged", pane, 0f, 1f);
 		skill.newSkillCanvas = Make("NewSkillCanvas", "Untagged", pane, 5f, 1f);
@@ -104,7 +104,8 @@ public static partial class Scenes
 		var manager = pad.AddComponent<CodeEntryManager>();
 		manager.buttonPresses = new int[8];
 		manager.correctCode = new[] { 2, 4, 6, 8, 1, 3, 5, 7 };
-		manager.oreCounter = manager.oreCounterVehiclePane = ore.gameObject;
+		manager.oreCounter = ore.gameObject;
+		manager.oreCounterVehiclePane = Host.Named("PaneOre");
 		for (int i = 1; i <= 8; i++)
 		{
 			GameObject button = Make("Code " + i, "Untagged", pad, i % 4, i > 4 ? -1f : 0f);
@@ -173,7 +174,7 @@ public static partial class Scenes
 		string rolled = Host.Named("AssignSkill").activeSelf ? ", rolled " + skill.newvehicleSkill + " (tap AssignSkill)" : "";
 		string slots = code.gameObject.activeSelf ? "code " + string.Join(" ", code.buttonPresses.Select(p => p == 0 ? "_" : p.ToString())) : "code used";
 		string blast = "blast light " + F(Host.Named("Blast Light 1").GetComponent<Light>().intensity) + ", explosion z " + F(Host.Named("ExplosionRise").transform.localPosition.z);
-		return "shop: ore shown " + Shown(Host.Named("ShopOreCounter").GetComponent<IntToArray>())
+		return "shop: ore shown " + Shown(Host.Named("Ore").GetComponent<IntToArray>())
 			+ ", speed " + Level(speed.upgradeLevel, "Speed") + ", mass " + Level(mass.upgradeLevel, "Mass") + ", mining " + Level(mining.upgradeLevel, "Mining") + ", " + pane
 			+ "\nskill " + skill.vehicleSkill + rolled + ", " + slots + ", " + blast
 			+ (TitleExplosionAnimation.triggerExplosion ? ", title exploded" : ", title whole")

@@ -17,6 +17,8 @@ public class MenuShopTests : Stage
 	{
 		Scenes.Sound(true);
 		Scenes.Gui();
+		Scenes.Counter("Ore").mainMenuOreCounter = true;
+		Scenes.Counter("PaneOre");
 		Scenes.MenuShop();
 	}
 
@@ -120,7 +122,7 @@ public class MenuShopTests : Stage
 		Enter(2, 4, 6, 8, 1, 3, 5, 7);
 		Assert.Equal(1300, PlayerPrefs.GetInt("Total Ore"));
 		Assert.Equal(1, PlayerPrefs.GetInt("MeetDev"));
-		Assert.Equal("1300", Scenes.Shown(Get<IntToArray>("ShopOreCounter")));
+		Assert.Equal("1300", Scenes.Shown(Get<IntToArray>("Ore")));
 		Assert.Null(GameObject.Find("Code 2"));
 		Host.Reset();
 		PlayerPrefs.SetInt("MeetDev", 1);
