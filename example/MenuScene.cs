@@ -8,6 +8,8 @@ public static partial class Scenes
 		Make("Main Camera", "MainCamera", null, 0f, 5f, -10f).AddComponent<Camera>();
 		Sound(true);
 		Gui();
+		// Every scene holds a pause control: its Start puts the clock back to normal speed.
+		Make("PauseControl").AddComponent<PauseButton>().pauseOnAppClose = false;
 		MenuVehicles();
 		MenuShop();
 		LinkMenu();

@@ -65,6 +65,10 @@ public static class Program
 				Host.Step();
 				Host.SetTouches();
 				break;
+			case "background":
+				foreach (GameObject go in Host.All().Where(g => g.activeInHierarchy)) Host.Send(go, "OnApplicationPause", true);
+				Host.Step();
+				break;
 			case "hit":
 				Hit(argument);
 				break;
@@ -75,7 +79,7 @@ public static class Program
 				Show();
 				break;
 			default:
-				Console.WriteLine("commands: tap NAME, tilt X, touch PHASE X Y, hit TAG, wait SECONDS, show, quit");
+				Console.WriteLine("commands: tap NAME, tilt X, touch PHASE X Y, hit TAG [BY_TAG], background, wait SECONDS, show, quit");
 				break;
 		}
 		if (Host.scene != scene)
@@ -86,10 +90,11 @@ public static class Program
 		return true;
 	}
 
-	/// <summary>No physics runs here: the player touches the nearest active object with the tag, then parts from it.</summary>
-	static void Hit(string tag)
+	/// <summary>No physics runs here: the player (or the first object with BY_TAG) touches the nearest active object with the tag, then parts from it.</summary>
+	static void Hit(string argument)
 	{
-		GameObject player = GameObject.FindGameObjectWithTag("Player");
+		string tag = argument.Split(' ')[0], by = argument.Contains(' ') ? argument.Split(' ')[1] : "Player";
+		GameObject player = GameObject.FindGameObjectWithTag(by);
 		GameObject target = GameObject.FindGameObjectsWithTag(tag).OrderBy(g => (g.transform.position - player.transform.position).sqrMagnitude).FirstOrDefault();
 		if (target == null) { Console.WriteLine("nothing active tagged " + tag); return; }
 		Host.Touch(player, target);
@@ -110,7 +115,7 @@ public static class Program
 		Console.WriteLine("saved: total ore " + PlayerPrefs.GetInt("Total Ore") + ", high score " + PlayerPrefs.GetInt("High Score") + ", active vehicle " + PlayerPrefs.GetInt("Active Vehicle"));
 		GameObject player = GameObject.FindGameObjectWithTag("Player");
 		if (player != null) Console.WriteLine("player at " + player.transform.position + ", turned " + player.transform.GetChild(0).localEulerAngles);
-		foreach (string status in new[] { Scenes.MenuVehiclesStatus(), Scenes.MenuShopStatus() })
+		foreach (string status in new[] { Scenes.MenuVehiclesStatus(), Scenes.MenuShopStatus(), Scenes.RunWorldStatus() })
 			if (!string.IsNullOrEmpty(status)) Console.WriteLine(status);
 		Console.WriteLine("objects: " + string.Join(", ", Host.All().Where(g => g.activeInHierarchy && g.transform.parent == null).Select(g => g.name).Distinct()));
 	}

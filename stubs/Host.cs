@@ -157,7 +157,7 @@ namespace UnityEngine
 			if (building > 0) return;
 			foreach (GameObject g in Tree(go))
 			{
-				if (!g.selfActive) continue;
+				if (g != go && !g.selfActive) continue;
 				foreach (Behaviour b in Behaviours(g))
 				{
 					if (nowActive) { if (!b.awoken) Wake(b); else if (b.enabled) Call(b, "OnEnable"); }

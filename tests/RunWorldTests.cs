@@ -1,0 +1,368 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class RunWorldTests : Stage
+{
+	/// <summary>The run scene as the example builds it, without the track.</summary>
+	static PlayerMovement Run()
+	{
+		PlayerMovement player = null;
+		Host.Build(() =>
+		{
+			Scenes.Sound(false);
+			GameObject target = Scenes.Make("CameraTarget", "Untagged", null, 0f, 0f, 4f);
+			GameObject main = Scenes.Make("Main Camera", "MainCamera", null, 0f, 6f, -8f);
+			main.AddComponent<Camera>();
+			GameObject transition = Scenes.Make("TransitionCamera", "TransitionCamera"), ui = Scenes.Make("UICamera", "UICamera");
+			foreach (GameObject camera in new[] { main, transition, ui }) camera.AddComponent<SmoothLookAt>().target = target.transform;
+			player = Scenes.Player(target, main, transition, ui);
+			Scenes.Pause();
+			Scenes.RunWorld();
+		});
+		return player;
+	}
+
+	static GameObject Thing(string tag, float z = 2f)
+	{
+		GameObject thing = null;
+		Host.Build(() => thing = Scenes.Make(tag, tag, null, 0f, 0f, z));
+		return thing;
+	}
+
+	static GameObject Hit(GameObject by, string tag)
+	{
+		GameObject target = GameObject.FindGameObjectsWithTag(tag).OrderBy(g => (g.transform.position - by.transform.position).sqrMagnitude).First();
+		Host.Touch(by, target);
+		Host.Step();
+		Host.Part(by, target);
+		return target;
+	}
+
+	static int Count(string clip) { return AudioSource.played.Count(c => c == clip); }
+
+	static string Counter(string name) { return Scenes.Shown(Host.Named(name).GetComponent<IntToArray>()); }
+
+	[Fact]
+	public void OreRockBurstsIntoOreThatFliesToTheIconAndCounts()
+	{
+		PlayerMovement player = Run();
+		var sound = GameObject.FindGameObjectWithTag("SFXController").GetComponent<SFXControllerJavaScript>();
+		sound.oreCollectMin = sound.oreCollectMax = 12;
+		Transform icon = GameObject.Find("OreSilverIcon").transform;
+		Host.Run(0.5f);
+		GameObject rock = Hit(player.gameObject, "Ore");
+		Assert.False(rock.activeSelf);
+		Host.Run(0.2f);
+		Assert.Equal(5, Host.All().Count(g => g.name == "OreShard" && g.activeInHierarchy));
+		Host.Run(3f);
+		Assert.DoesNotContain(Host.All(), g => (g.name == "OreShard" || g.name == "OreNugget") && g.activeInHierarchy);
+		Assert.Equal(5, GameController.ore);
+		Assert.Equal("5", Counter("OreCounter"));
+		Assert.Equal(5, Count("sfx 12"));
+		Assert.Equal(3f, icon.position.x, 3);
+		Hit(player.gameObject, "Ore");
+		Host.Run(3f);
+		Assert.Equal(10, OreIconCounter.ore);
+		Assert.Equal("10", Counter("OreCounter"));
+		Assert.Equal(3.4f, icon.position.x, 3);
+	}
+
+	[Fact]
+	public void OreStillInFlightWhenThePlayerDiesCountsInTheSavedTotalAndResults()
+	{
+		PlayerPrefs.SetInt("Total Ore", 100);
+		PlayerMovement player = Run();
+		Host.Run(0.5f);
+		Hit(player.gameObject, "Ore");
+		player.killPlayer = true;
+		Host.Run(4f);
+		Assert.Equal(0f, Time.timeScale);
+		Assert.Equal(5, GameController.ore);
+		Assert.Equal(105, PlayerPrefs.GetInt("Total Ore"));
+		Assert.Equal(5, PlayerPrefs.GetInt("Last Session Ore"));
+		Assert.Equal("5", Counter("ResultsOre"));
+	}
+
+	[Fact]
+	public void PauseTapFreezesTimeMusicAndCamerasAndASecondTapResumes()
+	{
+		Run();
+		Host.Run(0.5f);
+		GameObject cube = GameObject.Find("PauseCube"), frame = Host.Named("PauseFrame");
+		AudioSource music = GameObject.Find("Music").GetComponent<AudioSource>();
+		SmoothLookAt look = GameObject.Find("Main Camera").GetComponent<SmoothLookAt>();
+		Host.Tap(cube);
+		Host.Run(1f);
+		Assert.Equal(0f, Time.timeScale);
+		Assert.True(frame.activeSelf);
+		Assert.True(cube.GetComponent<PauseButton>().paused && GameObject.Find("PauseControl4").GetComponent<PauseButton>().paused);
+		Assert.True(look.gamePaused);
+		Assert.False(music.isPlaying);
+		Assert.Equal(GameObject.Find("ResultsTarget").transform.position, GameObject.Find("PauseCard").transform.position);
+		Host.Tap(cube);
+		Host.Run(1f);
+		Assert.Equal(1f, Time.timeScale);
+		Assert.False(frame.activeSelf || cube.GetComponent<PauseButton>().paused || look.gamePaused);
+		Assert.True(music.isPlaying);
+	}
+
+	[Fact]
+	public void GoingToBackgroundPausesAndComingBackStaysPausedUntilATap()
+	{
+		Run();
+		Host.Run(0.5f);
+		GameObject cube = GameObject.Find("PauseCube");
+		Host.Send(cube, "OnApplicationPause", true);
+		Host.Run(1f);
+		Host.Send(cube, "OnApplicationPause", false);
+		Host.Run(1f);
+		Assert.Equal(0f, Time.timeScale);
+		Assert.True(cube.GetComponent<PauseButton>().paused);
+		Host.Tap(cube);
+		Host.Run(1f);
+		Assert.Equal(1f, Time.timeScale);
+	}
+
+	[Fact]
+	public void RunEndSavesOnceShowsResultsAndReportsScoreAndBestOnce()
+	{
+		PlayerPrefs.SetInt("Total Ore", 100);
+		PlayerPrefs.SetInt("High Score", 3);
+		PlayerPrefs.SetInt("NumberOfSessions", 4);
+		PlayerPrefs.SetInt("Total Upgrades Applied", 2);
+		Everyplay.recordingSupported = true;
+		PlayerMovement player = Run();
+		player.tierBackWallPenalty = 20f;
+		Host.Run(0.5f);
+		Assert.True(Everyplay.recording);
+		Hit(player.gameObject, "Ore");
+		Host.Run(2f);
+		Host.Touch(player.gameObject, Thing("TierBackWall"));
+		Host.Run(5f);
+		Assert.True(player == null);
+		int score = PlayerPrefs.GetInt("Player Score");
+		Assert.True(score > 3);
+		Assert.Equal(score, PlayerPrefs.GetInt("High Score"));
+		Assert.Equal(105, PlayerPrefs.GetInt("Total Ore"));
+		Assert.Equal(5, PlayerPrefs.GetInt("Total Cumulative Ore"));
+		Assert.Equal(5, PlayerPrefs.GetInt("NumberOfSessions"));
+		Assert.Equal(1f, PlayerPrefs.GetFloat("MusicVolume"));
+		Assert.True(GameObject.Find("Results") != null && GameObject.Find("NewHighScore") != null && GameObject.Find("Restart") != null && GameObject.Find("Replay") != null);
+		Assert.Equal(1, Count("high score fanfare"));
+		Assert.Equal(new[] { "Score", "High Score" }, UnityEngine.Analytics.Analytics.events.Select(e => e.Key));
+		Assert.Equal(score, UnityEngine.Analytics.Analytics.events[1].Value["highScore"]);
+		Assert.Equal(new[] { "restartUnlocked" }, Social.reported.Select(r => r.Key));
+		Assert.Equal("wall", Everyplay.metadata["lastObstacleHit"]);
+		Assert.False(Everyplay.recording);
+	}
+
+	[Fact]
+	public void FireKillsOnlyAfterTheGracePeriodAndAFallenZeppelinKillsOnce()
+	{
+		PlayerMovement player = Run();
+		Host.Run(0.5f);
+		Host.Touch(player.gameObject, GameObject.Find("FireWall"));
+		Host.Run(0.5f);
+		Assert.False(player == null);
+		Transform zeppelin = GameObject.Find("Zeppelin").transform;
+		Hit(player.gameObject, "Balloon");
+		Host.Run(0.4f);
+		Assert.True(zeppelin.position.y < 4f);
+		Assert.False(player == null);
+		Host.Run(2f);
+		Assert.True(player == null);
+		Assert.Single(UnityEngine.Analytics.Analytics.events, e => e.Key == "Score");
+		Assert.Empty(Host.errors);
+		Host.Reset();
+		player = Run();
+		Host.Run(2.5f);
+		Host.Touch(player.gameObject, GameObject.Find("FireWall"));
+		Host.Step();
+		Assert.True(player == null);
+	}
+
+	[Fact]
+	public void MusicPlaysTheVehiclePlaylistAndEffectsSoundOnRequest()
+	{
+		PlayerPrefs.SetInt("Active Vehicle", 12);
+		PlayerMovement player = Run();
+		AudioSource music = GameObject.Find("Music").GetComponent<AudioSource>();
+		Host.Run(1f);
+		Assert.Equal("vehicle12Tracks 0", music.clip.name);
+		Host.Run(40f, 0.05f);
+		Assert.Equal("vehicle12Tracks 1", music.clip.name);
+		Assert.Equal(2, Count("vehicle12Tracks 1"));
+		AudioSource effects = GameObject.Find("SFXController").GetComponent<AudioSource>();
+		Host.Touch(player.gameObject, Thing("TerrainR"));
+		Host.Step();
+		Assert.Equal(1, Count("sfx 3"));
+		Assert.Equal(0.75f, effects.pitch);
+		Host.Run(0.5f);
+		Assert.Equal(1f, effects.pitch);
+	}
+
+	[Fact]
+	public void CameraZonesSwingTheViewAndTapsFireProjectilesAcross()
+	{
+		PlayerMovement player = Run();
+		Transform rig = GameObject.Find("CameraRig").transform;
+		var shift = rig.GetComponent<CameraShiftBackAndForth>();
+		GameObject fire = GameObject.Find("FireButton");
+		Host.Run(1f);
+		Host.Tap(fire);
+		Host.Step();
+		Assert.DoesNotContain(Host.All(), g => g.tag.StartsWith("Move") && g.activeInHierarchy);
+		Hit(player.gameObject, "SetCameraRightOrLeft");
+		Host.Run(2f);
+		float side = shift.rightCamera ? 6f : -6f;
+		Assert.Equal(side, rig.position.x, 3);
+		Host.Tap(fire);
+		Host.Step();
+		GameObject shot = Host.All().Single(g => g.tag.StartsWith("Move") && g.activeInHierarchy);
+		Assert.Equal(shift.rightCamera ? "MoveLeft" : "MoveRight", shot.tag);
+		float x = shot.transform.position.x;
+		Host.Run(0.2f);
+		Assert.True((shot.transform.position.x - x) * side < -5f);
+		Host.Run(1f);
+		Assert.False(shot.activeSelf);
+		Hit(player.gameObject, "ReturnCameraToStraight");
+		Host.Run(3f);
+		Assert.InRange(rig.position.x, -2f, 2f);
+		Hit(player.gameObject, "ThirdPerson");
+		Host.Run(3f);
+		Assert.Equal(0f, Vector3.Distance(GameObject.Find("ThirdPersonView").transform.position, rig.position), 3);
+		Hit(player.gameObject, "ReturnToOverhead");
+		Host.Run(3f);
+		Assert.InRange(rig.position.x, -2f, 2f);
+		Assert.Equal(0f, rig.position.y + rig.position.z, 3);
+	}
+
+	[Fact]
+	public void FollowCamerasKeepOnTheirTargetsWhileTheShakeSettlesAndTheRoadBends()
+	{
+		PlayerMovement player = Run();
+		Host.Run(3f);
+		Transform target = GameObject.Find("CameraTarget").transform, side = GameObject.Find("SideCamera").transform, chase = GameObject.Find("ChaseCamera").transform;
+		Transform rig = GameObject.Find("CameraRig").transform, sky = GameObject.Find("SkyDome").transform, sun = GameObject.Find("Sun").transform;
+		Assert.True(Vector3.Angle(side.forward, target.position - side.position) < 1f);
+		Assert.Equal(0f, Vector3.Distance(chase.position, player.transform.position + new Vector3(0f, 5f, -10f)), 2);
+		Assert.Equal(rig.position, sky.position);
+		Assert.Equal(0f, sun.position.y - target.position.y, 1);
+		Assert.Equal(40f, sun.position.z);
+		Vector3 settled = side.localPosition;
+		Assert.True(Vector3.Distance(settled, new Vector3(12f, 4f, 0f)) <= 0.1f);
+		Host.Run(0.5f);
+		Assert.Equal(settled, side.localPosition);
+		float bend = VacuumShaders.CurvedWorld.CurvedWorld_Controller.get._V_CW_Bend_Y;
+		Assert.True(bend != 0f && Mathf.Abs(bend) <= 5f);
+		Assert.NotEqual(0f, chase.GetComponent<Camera>().projectionMatrix[6]);
+	}
+
+	[Fact]
+	public void BullsRunAheadJumpRampsAndComeBackFreshAfterDying()
+	{
+		Run();
+		BullMovement bull = GameObject.Find("DesertBull").GetComponent<BullMovement>();
+		Transform mesh = bull.vehicleMeshChild;
+		Host.Run(1f);
+		Assert.Equal(3.5f, bull.transform.position.z, 1);
+		Host.Touch(bull.gameObject, Thing("Ramp", 4f));
+		float peak = 0f;
+		for (int i = 0; i < 60; i++)
+		{
+			Host.Step();
+			peak = Mathf.Max(peak, bull.transform.position.y);
+		}
+		Assert.InRange(peak, 2.9f, 3.3f);
+		Assert.Equal(0f, bull.transform.position.y);
+		Host.Touch(bull.gameObject, Thing("OverWaterL"));
+		Host.Run(1f);
+		Assert.True(bull.transform.position.y < -5f && bull.transform.position.x < -5f);
+		float z = bull.transform.position.z;
+		Host.Touch(bull.gameObject, Thing("firewall"));
+		Assert.False(bull.gameObject.activeSelf);
+		Assert.Equal(z - 30f, bull.transform.position.z, 3);
+		Assert.Equal(Quaternion.identity, mesh.localRotation);
+		Transform puff = GameObject.Find("Puff(Clone)").transform;
+		Host.Run(0.5f);
+		Assert.True(puff.localScale.x > 1f);
+		Host.Run(2f);
+		Assert.False(puff.gameObject.activeSelf);
+		bull.transform.position = new Vector3(-4f, 0f, 2f);
+		bull.gameObject.SetActive(true);
+		Host.Run(1f);
+		Assert.Equal(0f, bull.transform.position.y);
+		Assert.Equal(3.5f, bull.transform.position.z, 1);
+	}
+
+	[Fact]
+	public void SceneryPropsSwaySpinDriftAndSlide()
+	{
+		PlayerMovement player = Run();
+		NewRotateBackForth palm = GameObject.Find("Palm").GetComponent<NewRotateBackForth>();
+		Transform windmill = GameObject.Find("Windmill").transform, car = GameObject.Find("Car").transform, ship = GameObject.Find("Ship").transform;
+		Transform truck = GameObject.Find("Truck").transform, boat = GameObject.Find("Boat").transform, barrel = GameObject.Find("Barrel").transform;
+		float sway = 0f, carMin = 9f, carMax = -9f;
+		for (int i = 0; i < 360; i++)
+		{
+			Host.Step();
+			sway = Mathf.Max(sway, Mathf.Abs(Mathf.DeltaAngle(0f, palm.transform.localEulerAngles.z)));
+			carMin = Mathf.Min(carMin, car.position.x);
+			carMax = Mathf.Max(carMax, car.position.x);
+		}
+		Assert.InRange(sway, 6f, 8.01f);
+		Assert.Equal(600f % 360f, windmill.localEulerAngles.z, 0);
+		Assert.True(carMin < -3.9f && carMin > -4.1f && carMax > 3.9f && carMax < 4.1f);
+		Assert.InRange(ship.position.x + 10f, 3f, 7.9f);
+		Assert.Equal(45f - 36f, truck.position.z, 1);
+		Assert.Equal(1f, boat.position.y, 1);
+		Hit(player.gameObject, "Gust");
+		Assert.Equal(25f, palm.rotationAmount);
+		Transform kaiju = GameObject.Find("Kaiju").transform;
+		Host.Touch(barrel.gameObject, Thing("MoveRight"));
+		Host.Touch(kaiju.gameObject, Thing("MoveLeft"));
+		Host.Run(2f);
+		Assert.InRange(barrel.position.x, 7f, 7.1f);
+		Assert.InRange(kaiju.position.x, -17.1f, -17f);
+		Assert.True(kaiju.position.z < 0f);
+	}
+
+	[Fact]
+	public void SeagullFliesByThenSplatsOnTheScreenAndSlidesOff()
+	{
+		Run();
+		GameObject gull = GameObject.Find("Seagull"), splat = Host.Named("ScreenGull");
+		Vector3 start = splat.transform.localPosition;
+		for (int i = 0; i < 1200 && !splat.activeSelf; i++) Host.Step();
+		Assert.True(splat.activeSelf);
+		Assert.False(gull.activeSelf);
+		Host.Run(3f);
+		Assert.Equal(1, Count("sfx 28"));
+		Assert.False(splat.activeSelf);
+		Assert.Equal(start, splat.transform.localPosition);
+	}
+
+	[Fact]
+	public void RestartOpensAfterTwoUpgradesAndReloadsTheRunFromTheStoppedResults()
+	{
+		PlayerPrefs.SetInt("Total Upgrades Applied", 1);
+		PlayerMovement player = Run();
+		player.killPlayer = true;
+		Host.Run(3f);
+		Assert.Equal(GameObject.Find("ResultsTarget").transform.position, GameObject.Find("Results").transform.position);
+		Assert.Null(GameObject.Find("Restart"));
+		Assert.Empty(Social.reported);
+		Host.Reset();
+		Scenes.Register();
+		PlayerPrefs.SetInt("Total Upgrades Applied", 2);
+		player = Run();
+		player.killPlayer = true;
+		Host.Run(3f);
+		Assert.Equal(0f, Time.timeScale);
+		Host.Tap(GameObject.Find("Restart"));
+		Host.Run(1.1f);
+		Assert.Equal("defaultGame", Host.scene);
+		Assert.Equal(1f, Time.timeScale);
+	}
+}
