@@ -169,7 +169,7 @@ public static partial class Scenes
 		var shake = side.AddComponent<Shake>();
 		shake.camera1 = side;
 		shake.decreaseFactor = 0.5f;
-		GameObject chase = Make("ChaseCamera", "Untagged", null, 0f, 5f, -10f);
+		GameObject chase = Make("ChaseCamera", "Untagged", null, 0f, 10.4f, -10f);
 		chase.AddComponent<Camera>();
 		chase.AddComponent<SmoothFollow>().target = player.transform;
 		chase.AddComponent<ObliqueNear>().plane = Make("WaterPlane", "Untagged", null, 0f, -1f, 0f).transform;

@@ -113,9 +113,7 @@ public static class Program
 	{
 		Console.WriteLine("scene " + Host.scene + ", time " + Time.time.ToString("F1", CultureInfo.InvariantCulture) + "s, time scale " + Time.timeScale.ToString(CultureInfo.InvariantCulture));
 		Console.WriteLine("saved: total ore " + PlayerPrefs.GetInt("Total Ore") + ", high score " + PlayerPrefs.GetInt("High Score") + ", active vehicle " + PlayerPrefs.GetInt("Active Vehicle"));
-		GameObject player = GameObject.FindGameObjectWithTag("Player");
-		if (player != null) Console.WriteLine("player at " + player.transform.position + ", turned " + player.transform.GetChild(0).localEulerAngles);
-		foreach (string status in new[] { Scenes.MenuVehiclesStatus(), Scenes.MenuShopStatus(), Scenes.RunWorldStatus() })
+		foreach (string status in new[] { Scenes.MenuVehiclesStatus(), Scenes.MenuShopStatus(), Scenes.RunStatus(), Scenes.RunWorldStatus() })
 			if (!string.IsNullOrEmpty(status)) Console.WriteLine(status);
 		Console.WriteLine("objects: " + string.Join(", ", Host.All().Where(g => g.activeInHierarchy && g.transform.parent == null).Select(g => g.name).Distinct()));
 	}
