@@ -79,6 +79,16 @@ public static partial class Scenes
 		var sfx = go.AddComponent<SFXControllerJavaScript>();
 		sfx.menu = menu;
 		sfx.soundtrack = Clips("sfx", 40);
+		// Placeholder clip numbers, one range a kind of sound, so the output tells them apart.
+		sfx.woodSFXMin = 4; sfx.woodSFXMax = 5;
+		sfx.hitSmallMin = 6; sfx.hitSmallMax = 7;
+		sfx.oreCollectMin = 8; sfx.oreCollectMax = 9;
+		sfx.boostMin = sfx.boostHighRevMin = sfx.boostLowRevMin = sfx.boostRocketMin = sfx.boostHorseMin = sfx.boostSantaMin = sfx.boostBikeMin = 10;
+		sfx.boostMax = sfx.boostHighRevMax = sfx.boostLowRevMax = sfx.boostRocketMax = sfx.boostHorseMax = sfx.boostSantaMax = sfx.boostBikeMax = 11;
+		sfx.splashInt = 12;
+		sfx.timeSlowInt = 13;
+		sfx.timeSpeedupInt = 14;
+		sfx.openVehiclePaneInt = 15;
 		return sfx;
 	}
 

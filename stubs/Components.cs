@@ -75,10 +75,6 @@ namespace UnityEngine
 
 		public bool freezeRotation { get; set; }
 
-		public bool isKinematic { get; set; }
-
-		public bool useGravity { get; set; } = true;
-
 		public float mass { get; set; } = 1f;
 
 		/// <summary>No physics runs here: a force only adds to the velocity, scaled by mass.</summary>
@@ -185,10 +181,6 @@ namespace UnityEngine
 		}
 
 		public void Pause() { isPlaying = false; }
-
-		public void UnPause() { isPlaying = clip != null; }
-
-		public void Stop() { isPlaying = false; position = 0f; }
 
 		public void PlayOneShot(AudioClip oneShot) { if (oneShot != null) played.Add(oneShot.name); }
 

@@ -50,11 +50,7 @@ namespace UnityEngine
 
 	public struct Touch
 	{
-		public int fingerId { get; set; }
-
 		public Vector2 position { get; set; }
-
-		public Vector2 deltaPosition { get; set; }
 
 		public TouchPhase phase { get; set; }
 	}
@@ -104,19 +100,11 @@ namespace UnityEngine
 
 		public static float GetFloat(string key, float defaultValue) { return values.TryGetValue(key, out object v) && v is float f ? f : defaultValue; }
 
-		public static string GetString(string key) { return GetString(key, ""); }
-
-		public static string GetString(string key, string defaultValue) { return values.TryGetValue(key, out object v) && v is string s ? s : defaultValue; }
-
 		public static void SetInt(string key, int value) { values[key] = value; }
 
 		public static void SetFloat(string key, float value) { values[key] = value; }
 
-		public static void SetString(string key, string value) { values[key] = value; }
-
 		public static bool HasKey(string key) { return values.ContainsKey(key); }
-
-		public static void DeleteKey(string key) { values.Remove(key); }
 
 		public static void DeleteAll() { values.Clear(); }
 
@@ -187,8 +175,6 @@ namespace UnityEngine
 
 		public static void Log(object message) { output?.WriteLine(message); }
 
-		public static void LogWarning(object message) { output?.WriteLine(message); }
-
 		public static void LogError(object message) { output?.WriteLine(message); }
 	}
 
@@ -216,19 +202,11 @@ namespace UnityEngine
 		public static ScreenOrientation orientation { get; set; } = ScreenOrientation.Portrait;
 	}
 
-	public static class SleepTimeout
-	{
-		public const int NeverSleep = -1;
-		public const int SystemSetting = -2;
-	}
-
 	public static class QualitySettings
 	{
 		static int level = 2;
 
 		public static int GetQualityLevel() { return level; }
-
-		public static void SetQualityLevel(int index) { level = index; }
 	}
 
 	public struct Rect
@@ -250,24 +228,9 @@ namespace UnityEngine
 	[AttributeUsage(AttributeTargets.Field)]
 	public sealed class SerializeField : Attribute { }
 
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class HideInInspector : Attribute { }
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class HeaderAttribute : Attribute { public HeaderAttribute(string header) { } }
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class TooltipAttribute : Attribute { public TooltipAttribute(string tooltip) { } }
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class RangeAttribute : Attribute { public RangeAttribute(float min, float max) { } }
-
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
 	public sealed class RequireComponent : Attribute { public RequireComponent(Type type) { } }
 
 	[AttributeUsage(AttributeTargets.Class)]
 	public sealed class AddComponentMenu : Attribute { public AddComponentMenu(string menuName) { } }
-
-	[AttributeUsage(AttributeTargets.Class)]
-	public sealed class ExecuteInEditMode : Attribute { }
 }

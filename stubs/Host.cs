@@ -99,7 +99,7 @@ namespace UnityEngine
 		/// <summary>Ends the current scene's objects and builds the named one now.</summary>
 		public static void LoadScene(string name)
 		{
-			foreach (GameObject go in objects.Where(g => g.transform.parent == null && !g.keepOnLoad).ToList()) DestroyNow(go);
+			foreach (GameObject go in objects.Where(g => g.transform.parent == null).ToList()) DestroyNow(go);
 			scene = name;
 			Time.LevelLoaded();
 			if (!scenes.TryGetValue(name, out Action builder)) throw new InvalidOperationException("No builder for scene " + name);
@@ -112,14 +112,6 @@ namespace UnityEngine
 			loadOperation = new AsyncOperation();
 			return loadOperation;
 		}
-
-		internal static void KeepOnLoad(Object obj)
-		{
-			GameObject go = obj is Component c ? c.gameObject : obj as GameObject;
-			if (go != null) go.root().keepOnLoad = true;
-		}
-
-		static GameObject root(this GameObject go) { return go.transform.root.gameObject; }
 
 		static IEnumerable<GameObject> Tree(GameObject go)
 		{
@@ -266,8 +258,6 @@ namespace UnityEngine
 		{
 			invokes.RemoveAll(p => p.owner == (object)owner && (method == null || p.method == method));
 		}
-
-		internal static bool IsInvoking(MonoBehaviour owner, string method) { return invokes.Any(p => p.owner == (object)owner && p.method == method); }
 
 		internal static void QueueDestroy(Object obj, float delay)
 		{

@@ -34,8 +34,6 @@ namespace UnityEngine
 
 		public static void Destroy(Object obj, float t) { Host.QueueDestroy(obj, t); }
 
-		public static void DontDestroyOnLoad(Object obj) { Host.KeepOnLoad(obj); }
-
 		public static Object Instantiate(Object original) { return Host.Clone(original, null, null, null); }
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Host.Clone(original, position, rotation, null); }
@@ -52,7 +50,6 @@ namespace UnityEngine
 		internal readonly List<Component> components = new List<Component>();
 		internal bool selfActive = true;
 		internal bool asset;
-		internal bool keepOnLoad;
 		internal readonly int order;
 
 		public Transform transform { get; private set; }
@@ -90,8 +87,6 @@ namespace UnityEngine
 			selfActive = value;
 			if (was != activeInHierarchy) Host.ActivationChanged(this, !was);
 		}
-
-		public bool CompareTag(string t) { return tag == t; }
 
 		internal void Attach(Component c)
 		{
@@ -144,10 +139,6 @@ namespace UnityEngine
 			foreach (Transform child in go.transform) Collect(child.gameObject, type, includeInactive, found);
 		}
 
-		public void SendMessage(string methodName) { Host.Send(this, methodName, null); }
-
-		public void SendMessage(string methodName, object value) { Host.Send(this, methodName, value); }
-
 		public static GameObject Find(string name) { return Host.Active().FirstOrDefault(g => g.name == name); }
 
 		public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
@@ -164,8 +155,6 @@ namespace UnityEngine
 		public Transform transform { get { return gameObject.transform; } }
 
 		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
-
-		public bool CompareTag(string t) { return gameObject.tag == t; }
 
 		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
 
@@ -189,9 +178,6 @@ namespace UnityEngine
 
 		public T[] GetComponentsInChildren<T>(bool includeInactive) { return gameObject.GetComponentsInChildren<T>(includeInactive); }
 
-		public void SendMessage(string methodName) { gameObject.SendMessage(methodName); }
-
-		public void SendMessage(string methodName, object value) { gameObject.SendMessage(methodName, value); }
 	}
 
 	public class Behaviour : Component
@@ -211,7 +197,6 @@ namespace UnityEngine
 			}
 		}
 
-		public bool isActiveAndEnabled { get { return isEnabled && gameObject.activeInHierarchy; } }
 	}
 
 	public class MonoBehaviour : Behaviour
@@ -220,10 +205,6 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine(string methodName) { return StartCoroutine((IEnumerator)Host.Call(this, methodName, null, true)); }
 
-		public void StopCoroutine(Coroutine routine) { Host.StopCoroutines(this, routine); }
-
-		public void StopAllCoroutines() { Host.StopCoroutines(this, null); }
-
 		public void Invoke(string methodName, float time) { Host.Invoke(this, methodName, time, -1f); }
 
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { Host.Invoke(this, methodName, time, repeatRate); }
@@ -231,8 +212,6 @@ namespace UnityEngine
 		public void CancelInvoke() { Host.CancelInvoke(this, null); }
 
 		public void CancelInvoke(string methodName) { Host.CancelInvoke(this, methodName); }
-
-		public bool IsInvoking(string methodName) { return Host.IsInvoking(this, methodName); }
 
 		public static void print(object message) { Debug.Log(message); }
 	}
@@ -250,10 +229,6 @@ namespace UnityEngine
 
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }
 	}
-
-	public sealed class WaitForEndOfFrame : YieldInstruction { }
-
-	public sealed class WaitForFixedUpdate : YieldInstruction { }
 
 	public class AsyncOperation : YieldInstruction
 	{

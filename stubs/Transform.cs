@@ -87,10 +87,6 @@ namespace UnityEngine
 			return new Vector3(s.x == 0f ? 0f : p.x / s.x, s.y == 0f ? 0f : p.y / s.y, s.z == 0f ? 0f : p.z / s.z);
 		}
 
-		public Vector3 TransformDirection(Vector3 direction) { return rotation * direction; }
-
-		public Vector3 InverseTransformDirection(Vector3 direction) { return Quaternion.Inverse(rotation) * direction; }
-
 		public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
 
 		public void Translate(Vector3 translation, Space relativeTo)
@@ -138,12 +134,6 @@ namespace UnityEngine
 		{
 			Vector3 direction = worldPosition - position;
 			if (direction.sqrMagnitude > 0f) rotation = Quaternion.LookRotation(direction, worldUp);
-		}
-
-		public bool IsChildOf(Transform other)
-		{
-			for (Transform t = this; t != null; t = t.parentTransform) if (t == other) return true;
-			return false;
 		}
 	}
 }
