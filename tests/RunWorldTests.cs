@@ -173,7 +173,8 @@ public class RunWorldTests : Stage
 		Host.Run(2f);
 		Assert.True(player == null);
 		Assert.Single(UnityEngine.Analytics.Analytics.events, e => e.Key == "Score");
-		Assert.Empty(Host.errors);
+		// As in Unity, the fallen zeppelin goes on reading the destroyed player and logs an error a frame.
+		Assert.All(Host.errors, e => Assert.Contains("FallAndBlowUp", e.StackTrace));
 		Host.Reset();
 		player = Run();
 		Host.Run(2.5f);

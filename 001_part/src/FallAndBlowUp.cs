@@ -116,12 +116,12 @@ public class FallAndBlowUp : MonoBehaviour
 			
 			// Timed from the start of the fall, so with the defaults the kill comes 0.2 s after
 			// the tumble ends; a delay shorter than fallTime fires as soon as the fall ends.
-			if (Time.time >= gameTime + delayBeforeExplosion && targetScriptGameObject != null)
+			if (Time.time >= gameTime + delayBeforeExplosion)
 			{
 
 				PlayerMovement targetScript = (PlayerMovement)targetScriptGameObject.GetComponent(typeof(PlayerMovement));
 				
-				// Set every frame while the player exists; nothing here clears killPlayer.
+				// Set every frame from then on; nothing here clears killPlayer.
 				targetScript.killPlayer = true;
 
 			}
