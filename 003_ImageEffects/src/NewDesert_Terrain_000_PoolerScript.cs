@@ -2,22 +2,14 @@ using System.Collections.Generic;
 using UnityEngine;
 
 // One prefab and one list per GetPooledObject method; the lists never share objects.
-public class NewDesert_Terrain_000_PoolerScript : MonoBehaviour
+public class NewDesert_Terrain_000_PoolerScript : EnvironmentPool<NewDesert_Terrain_000_PoolerScript>
 {
-    public static NewDesert_Terrain_000_PoolerScript current;
-    public GameObject pooledObject, pooledObject2, pooledObject3, pooledObject4, pooledObject5, pooledObject6, pooledObject7;
-    List<GameObject> pooledObjects, pooledObjects2, pooledObjects3, pooledObjects4, pooledObjects5, pooledObjects6, pooledObjects7;
-    public int pooledAmount = 3;
-    public bool willGrow = true;
+    public GameObject pooledObject2, pooledObject3, pooledObject4, pooledObject5, pooledObject6, pooledObject7;
+    List<GameObject> pooledObjects2, pooledObjects3, pooledObjects4, pooledObjects5, pooledObjects6, pooledObjects7;
 
-    void Awake()
+    protected override void Start()
     {
-        current = this;
-    }
-
-    void Start()
-    {
-        pooledObjects = Fill(pooledObject);
+        base.Start();
         pooledObjects2 = Fill(pooledObject2);
         pooledObjects3 = Fill(pooledObject3);
         pooledObjects4 = Fill(pooledObject4);
@@ -26,40 +18,10 @@ public class NewDesert_Terrain_000_PoolerScript : MonoBehaviour
         pooledObjects7 = Fill(pooledObject7);
     }
 
-    List<GameObject> Fill(GameObject prefab)
-    {
-        List<GameObject> list = new List<GameObject>();
-        for (int i = 0; i < pooledAmount; i++)
-        {
-            GameObject obj = (GameObject)Instantiate(prefab);
-            obj.SetActive(false);
-            list.Add(obj);
-        }
-        return list;
-    }
-
-    public GameObject GetPooledObject() { return GetPooled(pooledObjects, pooledObject); }
     public GameObject GetPooledObject2() { return GetPooled(pooledObjects2, pooledObject2); }
     public GameObject GetPooledObject3() { return GetPooled(pooledObjects3, pooledObject3); }
     public GameObject GetPooledObject4() { return GetPooled(pooledObjects4, pooledObject4); }
     public GameObject GetPooledObject5() { return GetPooled(pooledObjects5, pooledObject5); }
     public GameObject GetPooledObject6() { return GetPooled(pooledObjects6, pooledObject6); }
     public GameObject GetPooledObject7() { return GetPooled(pooledObjects7, pooledObject7); }
-
-    GameObject GetPooled(List<GameObject> list, GameObject prefab)
-    {
-        for (int i = 0; i < list.Count; i++)
-        {
-            if (!list[i].activeInHierarchy)
-            {
-                return list[i];
-            }
-        }
-        if (willGrow)
-        {
-            GameObject obj = (GameObject)Instantiate(prefab); list.Add(obj);
-            return obj;
-        }
-        return null;
-    }
 }
