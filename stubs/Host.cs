@@ -34,7 +34,7 @@ namespace UnityEngine
 		static readonly List<Pending> invokes = new List<Pending>();
 		static readonly List<KeyValuePair<double, Object>> doomed = new List<KeyValuePair<double, Object>>();
 		static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
-		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
+		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 		static readonly List<Component> unawoken = new List<Component>();
 		static readonly List<KeyValuePair<GameObject, GameObject>> contacts = new List<KeyValuePair<GameObject, GameObject>>();
 		static int building;
@@ -164,7 +164,7 @@ namespace UnityEngine
 
 		static MethodInfo Find(Type type, string name)
 		{
-			string key = type.FullName + "." + name;
+			var key = (type, name);
 			if (methods.TryGetValue(key, out MethodInfo found)) return found;
 			for (Type t = type; t != null && t != typeof(MonoBehaviour) && found == null; t = t.BaseType)
 				found = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
