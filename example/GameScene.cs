@@ -8,7 +8,7 @@ public static partial class Scenes
 	/// <summary>Length of one track section along z.</summary>
 	public const float SectionLength = 29.40914f;
 
-	/// <summary>The ore rock placed on the track by the sections' OreInstantiators; the run world may add to it.</summary>
+	/// <summary>The ore rock placed on the track by the sections' OreInstantiators.</summary>
 	public static GameObject TrackOre;
 
 	/// <summary>The run: the player side and track, then the world around them.</summary>
@@ -30,6 +30,8 @@ public static partial class Scenes
 		var frames = Make("Framerate", "framerateAndEffectsPerDeviceObject").AddComponent<LockFramerate>();
 		frames.frameRate = 60f;
 		PlayerMovement player = Player(target, mainCamera, transitionCamera, uiCamera);
+		player.startBoostSpeed = 20f;
+		player.startBoostTime = 1f;
 		foreach (GameObject camera in new[] { player.camera1, player.camera2, uiCamera }) camera.AddComponent<Camera>();
 		Pause();
 		var stats = Make("VehicleStats");
@@ -161,9 +163,7 @@ public static partial class Scenes
 	/// </summary>
 	public static EnvironmentFireScript Track()
 	{
-		TrackOre = Make("Ore", "Ore");
-		Paint(TrackOre, "Ore");
-		Host.Prefab(TrackOre);
+		TrackOre = OreRock();
 		string[] grass = { "Rock", "Tree", "Sheep" }, suburbs = { "Mailbox", "TrashCan", "FireHydrant", "Fence" };
 		string[] beach = { "PalmTree", "Crab", "Barrel" }, desert = { "DesertCactus", "DesertBullBones", "DesertBush", "MineCart" };
 		string[] icey = { "Penguin", "WalrusFace", "RockSmall" }, iceyBeach = { "Penguin", "Grave", "OpenGrave", "Tentacle" };
@@ -179,7 +179,7 @@ public static partial class Scenes
 		Pool<NewBeachTransitionEnvironmentPoolerScript>(Section("BeachTransitionOut", beach));
 		Pool<NewDesert_Terrain_001_PoolerScript>(Section("Desert", desert, "Ramp"));
 		Pool<NewDesert_Terrain_002_PoolerScript>(Section("Desert2", desert, "Ramp"));
-		Pool<NewDesert_Terrain_000_PoolerScript>(Section("DesertTransitionOut", desert), Section("PitInLeft", desert), Section("PitLeft", null, "CanyonBack"),
+		Pool<NewDesert_Terrain_000_PoolerScript>(Section("DesertTransitionOut", desert), Section("PitInLeft", desert), Section("PitLeft", null, "CanyonBack", "LeftTurn"),
 			Section("PitOutLeft", desert), Section("PitInRight", desert), Section("PitRight", null, "CanyonBack"), Section("PitOutRight", desert));
 		Pool<NewIceyTerrain_001EnvironmentPoolerScript>(Section("Icey", icey, "IceySurfaceCollider", "WalrusRamp"));
 		Pool<NewIceyTerrain_000_EnvironmentPoolerScript>(Section("IceyTransitionOut", icey, "IceySurfaceCollider"));
@@ -233,10 +233,11 @@ public static partial class Scenes
 		for (int i = 0; i < triggers.Length; i++)
 		{
 			string tag = triggers[i];
-			bool scenery = tag == "Bushes", look = tag == "LookZone";
+			bool scenery = tag == "Bushes", look = tag == "LookZone", turn = tag == "LeftTurn";
 			GameObject trigger = Child(section, name + " " + tag, scenery || look ? "Untagged" : tag, scenery ? 8f : 0f, 0.5f, SectionLength * (i + 1) / (triggers.Length + 1));
 			if (look) trigger.AddComponent<ChangeTag>();
-			if (scenery) trigger.AddComponent<EnvironmentInstatiatorPrefab>().objs = new[] { Scrolling("Bush", "Untagged") };
+			if (scenery || turn) trigger.AddComponent<EnvironmentInstatiatorPrefab>().objs = new[] { Scrolling(turn ? "PitShrub" : "Bush", "Untagged") };
+			if (turn) trigger.AddComponent<EnvironmentInstatiatorLeftTurn>().objs = new[] { Scrolling("PitBoulder", "Untagged"), Scrolling("PitCactus", "Untagged") };
 		}
 		return Host.Prefab(section);
 	}

@@ -99,6 +99,22 @@ public static partial class Scenes
 		return blast;
 	}
 
+	/// <summary>The ore rock the sections' OreInstantiators lay on the track: it pulses, and bursts into ore when the player hits it.</summary>
+	public static GameObject OreRock()
+	{
+		GameObject rock = Host.Prefab(Make("OreRock", "Ore"));
+		Paint(rock, "OreRock");
+		var hit = rock.AddComponent<DeactivateWhenHitByPlayer>();
+		hit.colTagDestroys01 = "Player";
+		hit.useDelay = false;
+		hit.particleExplosion = OreBurstPrefab();
+		var pulse = rock.AddComponent<ScaleUpThenDown>();
+		pulse.amplitude = 0.1f;
+		pulse.speedMultiplier = 3f;
+		pulse.initialUniformScale = 1f;
+		return rock;
+	}
+
 	/// <summary>The ore a rock bursts into: shards that scatter and shrink, nuggets that fly to the ore icon and count.</summary>
 	public static GameObject OreBurstPrefab()
 	{
@@ -199,7 +215,7 @@ public static partial class Scenes
 		return shot;
 	}
 
-	/// <summary>Fire wall behind the player, a zeppelin whose balloon pops on contact, and ore rocks.</summary>
+	/// <summary>Fire wall behind the player, and a zeppelin whose balloon pops on contact.</summary>
 	static void Hazards()
 	{
 		var fire = Make("FireWall", "firewall", null, 0f, 0f, -20f).AddComponent<GameFireStartMovement>();
@@ -218,20 +234,6 @@ public static partial class Scenes
 		fall.yMovementSpeed = -8f;
 		fall.xMinRotation = fall.zMinRotation = -60f;
 		fall.xMaxRotation = fall.zMaxRotation = 60f;
-		GameObject ore = OreBurstPrefab();
-		for (int i = 0; i < 2; i++)
-		{
-			GameObject rock = Make("OreRock", "Ore", null, i * 2f - 1f, 0f, 6f + i * 2f);
-			Paint(rock, "OreRock");
-			var hit = rock.AddComponent<DeactivateWhenHitByPlayer>();
-			hit.colTagDestroys01 = "Player";
-			hit.useDelay = false;
-			hit.particleExplosion = ore;
-			var pulse = rock.AddComponent<ScaleUpThenDown>();
-			pulse.amplitude = 0.1f;
-			pulse.speedMultiplier = 3f;
-			pulse.initialUniformScale = 1f;
-		}
 	}
 
 	/// <summary>A desert bull running alongside: it creeps ahead, jumps ramps, falls into water, dies past its limits and is reused when reactivated.</summary>

@@ -173,14 +173,18 @@ namespace UnityEngine
 		/// <summary>Seconds into the clip; advances with frames while playing.</summary>
 		public float time { get { return position; } set { position = value; } }
 
+		bool paused;
+
+		/// <summary>Starts the clip from its beginning, or resumes it where Pause left it.</summary>
 		public void Play()
 		{
-			position = 0f;
+			if (!paused) position = 0f;
+			paused = false;
 			isPlaying = clip != null;
 			if (clip != null) played.Add(clip.name);
 		}
 
-		public void Pause() { isPlaying = false; }
+		public void Pause() { paused |= isPlaying; isPlaying = false; }
 
 		public void PlayOneShot(AudioClip oneShot) { if (oneShot != null) played.Add(oneShot.name); }
 

@@ -204,7 +204,8 @@ namespace UnityEngine
 
 	public static class QualitySettings
 	{
-		static int level = 2;
+		/// <summary>Host side: the device's quality level, a plain value as Screen's sizes are.</summary>
+		public static int level { get; set; } = 2;
 
 		public static int GetQualityLevel() { return level; }
 	}

@@ -68,6 +68,7 @@ namespace UnityEngine
 			Input.Reset();
 			PlayerPrefs.Reset();
 			Random.InitState(0);
+			QualitySettings.level = 2;
 		}
 
 		internal static int NextOrder() { return counter++; }

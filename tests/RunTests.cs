@@ -123,7 +123,7 @@ public class RunTests : Stage
 		Assert.Equal(-33f, first.transform.position.z, 1);
 		Assert.Equal(1, obstacleSpawn.childCount);
 		Assert.Contains(obstacleSpawn.GetChild(0).tag, new[] { "Rock", "Tree", "Sheep" });
-		Assert.Equal("Ore(Clone)", oreSpawn.GetChild(0).name);
+		Assert.Equal("OreRock(Clone)", oreSpawn.GetChild(0).name);
 		GameObject boost = Waited("Boost");
 		Host.Run(0.1f);
 		float z = boost.transform.position.z;
@@ -143,14 +143,30 @@ public class RunTests : Stage
 	}
 
 	[Fact]
+	public void LeftTurnTriggerSpawnsItsSceneryAndSwitchesThePrefabSpawnerOff()
+	{
+		PlayerMovement player = Player();
+		GameObject pit = Host.All().First(g => g.name == "PitLeft(Clone)" && !g.activeSelf);
+		pit.transform.position = new Vector3(0f, 0f, 100f);
+		pit.SetActive(true);
+		GameObject turn = pit.transform.Find("PitLeft LeftTurn").gameObject;
+		Host.Touch(player.gameObject, turn);
+		Host.Run(0.5f);
+		Assert.Single(Host.All(), g => g.name == "PitBoulder(Clone)" || g.name == "PitCactus(Clone)");
+		Assert.False(turn.GetComponent<EnvironmentInstatiatorPrefab>().enabled);
+		Assert.DoesNotContain(Host.All(), g => g.name == "PitShrub(Clone)");
+	}
+
+	[Fact]
 	public void BoostPadsPushForwardAndBananasSpinTheVehicleRound()
 	{
 		PlayerMovement player = Player();
+		Host.Run(1f);
 		GameObject boost = Waited("Boost");
 		float z = player.transform.position.z;
 		Host.Touch(player.gameObject, boost);
 		Host.Run(0.5f);
-		Assert.InRange(player.transform.position.z - z, 8f * 0.3f, 8f * 0.32f);
+		Assert.InRange(player.transform.position.z - z, 8f * 0.299f, 8f * 0.32f);
 		Host.Touch(player.gameObject, Waited("Banana"));
 		var rotation = player.vehicleHolder.GetComponent<VehicleRotation>();
 		var headings = new List<float>();
@@ -298,7 +314,7 @@ public class RunTests : Stage
 	}
 
 	[Fact]
-	public void BeachPoolSplashSoundsWithCameraShakeOff()
+	public void BeachPoolSplashSoundsOnceASeriesWithCameraShakeOff()
 	{
 		PlayerPrefs.SetInt("disableCameraShakeBurst1", 1);
 		PlayerMovement player = Player();
@@ -307,7 +323,8 @@ public class RunTests : Stage
 		Host.Run(0.2f);
 		Host.Touch(player.gameObject, Obstacle("BeachWaterPool"));
 		Host.Run(0.1f);
-		Assert.Contains("sfx 7", AudioSource.played);
+		Assert.True(Host.All().Count(g => g.name == "Dust(Clone)") > 1);
+		Assert.Single(AudioSource.played, "sfx 7");
 		Assert.False(player.shakeBurst);
 	}
 

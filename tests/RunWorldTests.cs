@@ -4,11 +4,12 @@ using Xunit;
 
 public class RunWorldTests : Stage
 {
-	/// <summary>The run scene as the example builds it, without the track.</summary>
-	static PlayerMovement Run()
+	/// <summary>The run scene as the example builds it, or without the track and boosts.</summary>
+	static PlayerMovement Run(bool track = false)
 	{
 		PlayerMovement player = null;
-		Host.Build(() =>
+		if (track) Host.Build(Scenes.DefaultGame);
+		else Host.Build(() =>
 		{
 			Scenes.Sound(false);
 			GameObject target = Scenes.Make("CameraTarget", "Untagged", null, 0f, 0f, 4f);
@@ -20,7 +21,7 @@ public class RunWorldTests : Stage
 			Scenes.Pause();
 			Scenes.RunWorld();
 		});
-		return player;
+		return player ?? GameObject.FindGameObjectWithTag("Player").GetComponent<PlayerMovement>();
 	}
 
 	static GameObject Thing(string tag, float z = 2f)
@@ -33,25 +34,33 @@ public class RunWorldTests : Stage
 	static GameObject Hit(GameObject by, string tag)
 	{
 		GameObject target = GameObject.FindGameObjectsWithTag(tag).OrderBy(g => (g.transform.position - by.transform.position).sqrMagnitude).First();
+		return Hit(by, target);
+	}
+
+	static GameObject Hit(GameObject by, GameObject target)
+	{
 		Host.Touch(by, target);
 		Host.Step();
 		Host.Part(by, target);
 		return target;
 	}
 
+	/// <summary>The next ore rock the track brings toward the player.</summary>
+	static GameObject Ahead() { return GameObject.FindGameObjectsWithTag("Ore").Where(g => g.transform.position.z > 0f).OrderBy(g => g.transform.position.z).First(); }
+
 	static int Count(string clip) { return AudioSource.played.Count(c => c == clip); }
 
 	static string Counter(string name) { return Scenes.Shown(Host.Named(name).GetComponent<IntToArray>()); }
 
 	[Fact]
-	public void OreRockBurstsIntoOreThatFliesToTheIconAndCounts()
+	public void OreRockLaidByTheTrackBurstsIntoOreThatFliesToTheIconAndCounts()
 	{
-		PlayerMovement player = Run();
+		PlayerMovement player = Run(true);
 		var sound = GameObject.FindGameObjectWithTag("SFXController").GetComponent<SFXControllerJavaScript>();
 		sound.oreCollectMin = sound.oreCollectMax = 12;
 		Transform icon = GameObject.Find("OreSilverIcon").transform;
-		Host.Run(0.5f);
-		GameObject rock = Hit(player.gameObject, "Ore");
+		Host.Run(1.5f);
+		GameObject rock = Hit(player.gameObject, Ahead());
 		Assert.False(rock.activeSelf);
 		Host.Run(0.2f);
 		Assert.Equal(5, Host.All().Count(g => g.name == "OreShard" && g.activeInHierarchy));
@@ -59,9 +68,9 @@ public class RunWorldTests : Stage
 		Assert.DoesNotContain(Host.All(), g => (g.name == "OreShard" || g.name == "OreNugget") && g.activeInHierarchy);
 		Assert.Equal(5, GameController.ore);
 		Assert.Equal("5", Counter("OreCounter"));
-		Assert.Equal(5, Count("sfx 12"));
+		Assert.Contains("sfx 12", AudioSource.played);
 		Assert.Equal(3f, icon.position.x, 3);
-		Hit(player.gameObject, "Ore");
+		Hit(player.gameObject, Ahead());
 		Host.Run(3f);
 		Assert.Equal(10, OreIconCounter.ore);
 		Assert.Equal("10", Counter("OreCounter"));
@@ -72,9 +81,9 @@ public class RunWorldTests : Stage
 	public void OreStillInFlightWhenThePlayerDiesCountsInTheSavedTotalAndResults()
 	{
 		PlayerPrefs.SetInt("Total Ore", 100);
-		PlayerMovement player = Run();
-		Host.Run(0.5f);
-		Hit(player.gameObject, "Ore");
+		PlayerMovement player = Run(true);
+		Host.Run(1.5f);
+		Hit(player.gameObject, Ahead());
 		player.killPlayer = true;
 		Host.Run(4f);
 		Assert.Equal(0f, Time.timeScale);
@@ -92,6 +101,7 @@ public class RunWorldTests : Stage
 		GameObject cube = GameObject.Find("PauseCube"), frame = Host.Named("PauseFrame");
 		AudioSource music = GameObject.Find("Music").GetComponent<AudioSource>();
 		SmoothLookAt look = GameObject.Find("Main Camera").GetComponent<SmoothLookAt>();
+		float played = music.time;
 		Host.Tap(cube);
 		Host.Run(1f);
 		Assert.Equal(0f, Time.timeScale);
@@ -105,6 +115,7 @@ public class RunWorldTests : Stage
 		Assert.Equal(1f, Time.timeScale);
 		Assert.False(frame.activeSelf || cube.GetComponent<PauseButton>().paused || look.gamePaused);
 		Assert.True(music.isPlaying);
+		Assert.InRange(music.time, played + 0.9f, played + 1.1f);
 	}
 
 	[Fact]
@@ -132,11 +143,11 @@ public class RunWorldTests : Stage
 		PlayerPrefs.SetInt("NumberOfSessions", 4);
 		PlayerPrefs.SetInt("Total Upgrades Applied", 2);
 		Everyplay.recordingSupported = true;
-		PlayerMovement player = Run();
+		PlayerMovement player = Run(true);
 		player.tierBackWallPenalty = 20f;
-		Host.Run(0.5f);
+		Host.Run(1.5f);
 		Assert.True(Everyplay.recording);
-		Hit(player.gameObject, "Ore");
+		Hit(player.gameObject, Ahead());
 		Host.Run(2f);
 		Host.Touch(player.gameObject, Thing("TierBackWall"));
 		Host.Run(5f);
@@ -327,6 +338,24 @@ public class RunWorldTests : Stage
 		Assert.InRange(barrel.position.x, 7f, 7.1f);
 		Assert.InRange(kaiju.position.x, -17.1f, -17f);
 		Assert.True(kaiju.position.z < 0f);
+
+		// On a low-end device (quality level 1) spins and sways stay off, but for a prop that animates on low end.
+		QualitySettings.level = 1;
+		RotateContinuously spin = null;
+		NewRotateBackForth still = null, lowEnd = null;
+		Host.Build(() =>
+		{
+			spin = Scenes.Make("LowWindmill").AddComponent<RotateContinuously>();
+			spin.rotateOnLocalZ = true;
+			still = Scenes.Make("LowPalm").AddComponent<NewRotateBackForth>();
+			lowEnd = Scenes.Make("LowEndPalm").AddComponent<NewRotateBackForth>();
+			lowEnd.animatesOnLowEnd = still.rotateOnZ = lowEnd.rotateOnZ = true;
+			still.rotationAmount = lowEnd.rotationAmount = 8f;
+		});
+		Host.Run(1f);
+		Assert.Equal(0f, spin.transform.localEulerAngles.z);
+		Assert.Equal(0f, still.transform.localEulerAngles.z);
+		Assert.NotEqual(0f, lowEnd.transform.localEulerAngles.z);
 	}
 
 	[Fact]

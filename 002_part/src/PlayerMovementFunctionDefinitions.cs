@@ -1688,9 +1688,10 @@ public partial class PlayerMovement : MonoBehaviour
             {
                 Instantiate(particleExplosion, this.transform.position, Quaternion.Euler(90, 0, 0));
                 lastSplash = Time.time;
-                targetSFXScript.splash = true;
 
-                // The shake plays only on the first splash of a series.
+                // The sound plays only on the first splash of a series, the shake too when it is on.
+                if (splashCount == 0)
+                    targetSFXScript.splash = true;
                 if (useCameraShakeBursts == true && splashCount == 0)
                 {
                     currentPenalty = beachWaterPoolPenalty / 10;
