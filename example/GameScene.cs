@@ -58,16 +58,23 @@ public static partial class Scenes
 		GameObject holder = Make("VehicleHolder", "VehicleHolder", bump);
 		holder.transform.localRotation = Quaternion.Euler(270f, 0f, 0f);
 		holder.AddComponent<VehicleRotation>();
+		holder.AddComponent<VehicleShakeNEW>();
 		var spin = holder.AddComponent<BananaSpin>();
 		spin.playerMovementObject = player;
 		spin.playerRotationSpeed = 540f;
 		spin.playerRotationSpeedSlower = 270f;
 		var models = new GameObject[46];
-		for (int i = 0; i < models.Length; i++) { models[i] = Make("Vehicle " + i); Paint(models[i], "Vehicle " + i); Host.Prefab(models[i]); }
+		for (int i = 0; i < models.Length; i++) { models[i] = Make("Vehicle " + i); Paint(models[i], "Vehicle " + i); models[i].AddComponent<VehicleShakeNEWZAlt>(); Host.Prefab(models[i]); }
 		holder.AddComponent<VehicleAssigner>().vehiclePrefabList = models;
 		player.AddComponent<SetVehicleColliderSize>();
 		player.AddComponent<SetVehicleRotationSpeed>().turnSpeed = 8f;
 		GameObject drag = Make("DragPoint", "Untagged", player, 0f, 0f, -2f);
+		var dragAt = drag.AddComponent<SetDragPoint>();
+		dragAt.vehicle = new[] { 2, 24 };
+		dragAt.dragPointPos = new[] { new Vector3(0f, 0f, -2.5f), new Vector3(0f, 0.5f, -3f) };
+		var layers = player.AddComponent<ChangeLayerOnCollision>();
+		layers.hasChildren = true;
+		layers.childGameObjects = new[] { holder };
 		var movement = player.AddComponent<PlayerMovement>();
 		movement.vehicleHolder = holder;
 		movement.VehicleBumpHandler = bump;
@@ -167,17 +174,17 @@ public static partial class Scenes
 		string[] grass = { "Rock", "Tree", "Sheep" }, suburbs = { "Mailbox", "TrashCan", "FireHydrant", "Fence" };
 		string[] beach = { "PalmTree", "Crab", "Barrel" }, desert = { "DesertCactus", "DesertBullBones", "DesertBush", "MineCart" };
 		string[] icey = { "Penguin", "WalrusFace", "RockSmall" }, iceyBeach = { "Penguin", "Grave", "OpenGrave", "Tentacle" };
-		Pool<NewEnvironmentPoolerScript>(Section("Grass", grass, "Ramp", "GrassyPathBottom", "Log", "Bushes"), Section("DownToTunnel", grass, "DownTo2ndTier"),
+		Pool<NewEnvironmentPoolerScript>(Section("Grass", grass, "Ramp", "GrassyPathBottom", "Log", "Bushes", "Marker"), Section("DownToTunnel", grass, "DownTo2ndTier"),
 			Section("Tunnel", null, "TunnelL", "TunnelR"), Section("TunnelExit", null, "UpTo1stTier"));
 		Pool<NewGrassy2EnvironmentPoolerScript>(Section("Canyon", grass, "TerrainL", "TerrainR", "LookLeft"));
 		Pool<NewGrassyRiverEnvironmentPoolerScript>(Section("River", grass, "OverWaterL", "OverWaterR"));
 		Pool<NewGrassyEnvironment_005_PoolerScript>(Section("UpDown", null, "DownTo2ndTier", "DownTo3rdTier", "TierBackWall", "UpTo2ndTier", "UpTo1stTier", "WoodRamp"));
 		Pool<NewGrassyTransitionEnvironmentPoolerScript>(Section("GrassTransitionOut", grass));
-		Pool<NewGrassySuburbsEnvironmentPoolerScript>(Section("SuburbsTransitionOut", suburbs), Section("Suburbs", suburbs, "ElevatedPlatform", "AbovePlatform", "WoodRamp"),
+		Pool<NewGrassySuburbsEnvironmentPoolerScript>(Section("SuburbsTransitionOut", suburbs), Section("Suburbs", suburbs, "ElevatedPlatform", "AbovePlatform", "WoodRamp", "Gate"),
 			Section("SuburbsTransitionIn", suburbs));
 		Pool<NewBeach001EnvironmentPoolerScript>(Section("Beach", beach, "BeachWaterPool", "BeachWaterL", "Seagull"));
 		Pool<NewBeachTransitionEnvironmentPoolerScript>(Section("BeachTransitionOut", beach));
-		Pool<NewDesert_Terrain_001_PoolerScript>(Section("Desert", desert, "Ramp"));
+		Pool<NewDesert_Terrain_001_PoolerScript>(Section("Desert", desert, "Ramp", "Sign"));
 		Pool<NewDesert_Terrain_002_PoolerScript>(Section("Desert2", desert, "Ramp"));
 		Pool<NewDesert_Terrain_000_PoolerScript>(Section("DesertTransitionOut", desert), Section("PitInLeft", desert), Section("PitLeft", null, "CanyonBack", "LeftTurn"),
 			Section("PitOutLeft", desert), Section("PitInRight", desert), Section("PitRight", null, "CanyonBack"), Section("PitOutRight", desert));
@@ -233,13 +240,64 @@ public static partial class Scenes
 		for (int i = 0; i < triggers.Length; i++)
 		{
 			string tag = triggers[i];
-			bool scenery = tag == "Bushes", look = tag == "LookZone", turn = tag == "LeftTurn";
-			GameObject trigger = Child(section, name + " " + tag, scenery || look ? "Untagged" : tag, scenery ? 8f : 0f, 0.5f, SectionLength * (i + 1) / (triggers.Length + 1));
+			bool scenery = tag == "Bushes", look = tag == "LookZone";
+			GameObject trigger = Child(section, name + " " + tag, look ? "Untagged" : scenery ? "GrassyPathBottom" : tag, scenery ? 8f : 0f, 0.5f, SectionLength * (i + 1) / (triggers.Length + 1));
 			if (look) trigger.AddComponent<ChangeTag>();
-			if (scenery || turn) trigger.AddComponent<EnvironmentInstatiatorPrefab>().objs = new[] { Scrolling(turn ? "PitShrub" : "Bush", "Untagged") };
-			if (turn) trigger.AddComponent<EnvironmentInstatiatorLeftTurn>().objs = new[] { Scrolling("PitBoulder", "Untagged"), Scrolling("PitCactus", "Untagged") };
+			Props(trigger, tag);
 		}
 		return Host.Prefab(section);
+	}
+
+	/// <summary>What a section's trigger carries besides its tag: scenery spawners, the hole's width and front, the left turn, props that turn when the player enters, a marker.</summary>
+	static void Props(GameObject trigger, string tag)
+	{
+		switch (tag)
+		{
+			case "Bushes":
+				// A path patch under the roadside bushes that ends behind the player.
+				trigger.AddComponent<DeactivatePosition>().destructionPosition = -5f;
+				trigger.AddComponent<EnvironmentInstatiatorPrefab>().objs = new[] { Bush() };
+				break;
+			case "LeftTurn":
+				trigger.AddComponent<EnvironmentInstatiatorPrefab>().objs = new[] { Scrolling("PitShrub", "Untagged") };
+				trigger.AddComponent<EnvironmentInstatiatorLeftTurn>().objs = new[] { Scrolling("PitBoulder", "Untagged"), Scrolling("PitCactus", "Untagged") };
+				var bend = trigger.AddComponent<TriggerRotationforMultipleColliderLeftTurn>();
+				bend.rotationSpeed = 30f;
+				bend.rotationTime = 1f;
+				break;
+			case "Log":
+				var hole = trigger.AddComponent<LogRandomScale>();
+				hole.setWidth = true;
+				hole.smallWidth = 2f; hole.mediumWidth = 3f; hole.largeWidth = 4f;
+				hole.smallerSmallWidth = 1.5f; hole.smallerMediumWidth = 2f; hole.smallerLargeWidth = 2.5f;
+				Make("HoleFront", "frontInsideOfHole", trigger);
+				break;
+			case "Sign":
+				trigger.AddComponent<TriggerRotation>().rotationSpeed = 360f;
+				break;
+			case "Gate":
+				// The gate swings on its post when the player enters the gate's collider.
+				GameObject gate = Make("Gate", "Untagged", trigger.transform.parent.gameObject);
+				gate.transform.position = trigger.transform.position;
+				trigger.transform.SetParent(gate.transform, true);
+				trigger.AddComponent<TriggerRotationforMultipleColliderPrefab>().rotationSpeed = 90f;
+				break;
+			case "Marker":
+				trigger.AddComponent<DestroyUponAwake>();
+				break;
+		}
+	}
+
+	/// <summary>A roadside bush: it scrolls in and changes render layer as it nears; its roots hide it once the path patch they touched is gone.</summary>
+	static GameObject Bush()
+	{
+		GameObject bush = Make("Bush");
+		Paint(bush, "Bush");
+		bush.AddComponent<DownwardMovement>();
+		bush.AddComponent<ChangeLayerAtZ>();
+		var roots = Make("BushRoots", "BushRoots", bush).AddComponent<OnTriggerExit>();
+		roots.parentObject = roots.grassyBottom = bush;
+		return Host.Prefab(bush);
 	}
 
 	/// <summary>A child placed at a world offset from its parent section.</summary>
@@ -281,6 +339,9 @@ public static partial class Scenes
 				break;
 			case "TrashCan":
 				obstacle.AddComponent<DestroyWhenHitByPlayer>();
+				break;
+			case "MineCart":
+				obstacle.AddComponent<enemy>();
 				break;
 		}
 		return Host.Prefab(obstacle);

@@ -115,7 +115,7 @@ public static partial class Scenes
 		return rock;
 	}
 
-	/// <summary>The ore a rock bursts into: shards that scatter and shrink, nuggets that fly to the ore icon and count.</summary>
+	/// <summary>The ore a rock bursts into: shards that scatter and shrink, sparks on their own clock, nuggets that fly to the ore icon and count.</summary>
 	public static GameObject OreBurstPrefab()
 	{
 		GameObject burst = Host.Prefab(Make("OreBurst"));
@@ -131,6 +131,16 @@ public static partial class Scenes
 			var nugget = Make("OreNugget", "Untagged", burst).AddComponent<OreCollisionController>();
 			Paint(nugget.gameObject, "Ore");
 			nugget.speed = 10f;
+		}
+		// Sparks that keep their own clock, so they fly on in slow motion and while paused.
+		for (int i = 0; i < 2; i++)
+		{
+			var spark = Make("OreSpark", "Untagged", burst).AddComponent<OreBurstRealtime>();
+			Paint(spark.gameObject, "Ore");
+			spark.minSpeed = 2f;
+			spark.maxSpeed = 5f;
+			spark.startScale = Vector3.one * 0.2f;
+			spark.smallScale = Vector3.one * 0.05f;
 		}
 		return burst;
 	}
@@ -325,6 +335,7 @@ public static partial class Scenes
 		splat.pauseFrame = pauseFrame;
 		splat.player = player;
 		splat.gameObject.SetActive(false);
+		screen.AddComponent<OnColActivateScreenGull>().screenGull = splat.gameObject;
 		var gull = Make("Seagull", "Seagull", null, -10f, 7f, 30f).AddComponent<SeagullMoveToward>();
 		gull.flyToScreen = true;
 		gull.distanceForTargetChange = 1f;

@@ -60,6 +60,26 @@ public class RunTests : Stage
 		Assert.Equal(8f, player.playerSpeed);
 		Host.Run(3.1f);
 		Assert.Equal(new Vector3(2f, 1f, 3f), player.GetComponent<BoxCollider>().size);
+		Assert.Equal(new Vector3(0f, 0f, -2f), player.dragPoint.localPosition);
+	}
+
+	[Fact]
+	public void VehicleBobsOnItsModelAndHolderAndItsDragPointFitsTheVehicle()
+	{
+		PlayerMovement player = Player(24);
+		Transform model = player.vehicleHolder.transform.GetChild(0), holder = player.vehicleHolder.transform;
+		Assert.Equal(new Vector3(0f, 0.5f, -3f), player.dragPoint.localPosition);
+		float modelLow = 0f, modelHigh = 0f, holderLow = 0f, holderHigh = 0f;
+		for (int i = 0; i < 60; i++)
+		{
+			Host.Step();
+			modelLow = Mathf.Min(modelLow, model.localPosition.z);
+			modelHigh = Mathf.Max(modelHigh, model.localPosition.z);
+			holderLow = Mathf.Min(holderLow, holder.localPosition.y);
+			holderHigh = Mathf.Max(holderHigh, holder.localPosition.y);
+		}
+		foreach (float high in new[] { modelHigh, holderHigh }) Assert.InRange(high, 0.1f, 0.2f);
+		foreach (float low in new[] { modelLow, holderLow }) Assert.InRange(low, -0.3f, -0.1f);
 	}
 
 	[Fact]
@@ -142,19 +162,81 @@ public class RunTests : Stage
 		Assert.Contains(Host.All(), g => g.name == "Bush(Clone)");
 	}
 
+	/// <summary>A pooled copy of a section, switched on at the given depth.</summary>
+	static GameObject Laid(string section, float z)
+	{
+		GameObject copy = Host.All().First(g => g.name == section + "(Clone)" && !g.activeSelf);
+		copy.transform.position = new Vector3(0f, 0f, z);
+		copy.SetActive(true);
+		return copy;
+	}
+
 	[Fact]
-	public void LeftTurnTriggerSpawnsItsSceneryAndSwitchesThePrefabSpawnerOff()
+	public void SectionTriggersSpawnTurnSpinAndSwingWhenThePlayerEnters()
 	{
 		PlayerMovement player = Player();
-		GameObject pit = Host.All().First(g => g.name == "PitLeft(Clone)" && !g.activeSelf);
-		pit.transform.position = new Vector3(0f, 0f, 100f);
-		pit.SetActive(true);
+		GameObject pit = Laid("PitLeft", 100f), sign = Laid("Desert", 100f).transform.Find("Desert Sign").gameObject;
+		Transform gate = Laid("Suburbs", 100f).transform.Find("Gate");
 		GameObject turn = pit.transform.Find("PitLeft LeftTurn").gameObject;
-		Host.Touch(player.gameObject, turn);
+		Quaternion pitStart = pit.transform.rotation, signStart = sign.transform.rotation, gateStart = gate.rotation;
+		Host.Run(0.5f);
+		Assert.Equal(pitStart, pit.transform.rotation);
+		Assert.Equal(signStart, sign.transform.rotation);
+		foreach (GameObject trigger in new[] { turn, sign, gate.GetChild(0).gameObject }) Host.Touch(player.gameObject, trigger);
 		Host.Run(0.5f);
 		Assert.Single(Host.All(), g => g.name == "PitBoulder(Clone)" || g.name == "PitCactus(Clone)");
 		Assert.False(turn.GetComponent<EnvironmentInstatiatorPrefab>().enabled);
 		Assert.DoesNotContain(Host.All(), g => g.name == "PitShrub(Clone)");
+		Assert.InRange(Quaternion.Angle(gateStart, gate.rotation), 40f, 50f);
+		Assert.InRange(Quaternion.Angle(signStart, sign.transform.rotation), 170f, 190f);
+		Host.Run(1.5f);
+		// The left turn yaws its section for one second, then holds.
+		Assert.InRange(Quaternion.Angle(pitStart, pit.transform.rotation), 29f, 31.5f);
+		Assert.Equal(90f, pit.transform.eulerAngles.x > 180f ? 360f - pit.transform.eulerAngles.x : pit.transform.eulerAngles.x, 1);
+	}
+
+	[Fact]
+	public void GrassHolesTakeAWidthEachUseMarkersGoAndBushesHideWithTheirPathPatch()
+	{
+		PlayerMovement player = Player();
+		GameObject grass = Laid("Grass", 30f);
+		Transform log = grass.transform.Find("Grass Log");
+		var widths = new List<float>();
+		for (int i = 0; i < 6; i++)
+		{
+			widths.Add(log.localScale.x);
+			grass.SetActive(false);
+			grass.SetActive(true);
+		}
+		Host.Step();
+		// The first three enables of a copy (the pool's fill is one) take the normal widths, then the smaller ones.
+		Assert.All(widths.Take(2), w => Assert.Contains(w, new[] { 2f, 3f, 4f }));
+		Assert.All(widths.Skip(2), w => Assert.Contains(w, new[] { 1.5f, 2f, 2.5f }));
+		Assert.Contains(widths.Skip(2), w => w == 1.5f || w == 2.5f);
+		Assert.Null(grass.transform.Find("Grass Marker"));
+
+		// The hole's front puts the vehicle on the inside layer until a second after it leaves.
+		GameObject front = log.Find("HoleFront").gameObject;
+		Host.Touch(player.gameObject, front);
+		Host.Step();
+		Assert.Equal(16, player.gameObject.layer);
+		Assert.Equal(16, player.vehicleHolder.layer);
+		Host.Part(player.gameObject, front);
+		Host.Run(1.1f);
+		Assert.Equal(15, player.vehicleHolder.layer);
+
+		GameObject patch = grass.transform.Find("Grass Bushes").gameObject;
+		GameObject bush = Host.All().First(g => g.name == "Bush(Clone)" && g.activeSelf);
+		Assert.Equal(16, bush.layer);
+		GameObject roots = bush.transform.Find("BushRoots").gameObject;
+		Host.Touch(roots, patch);
+		Host.Step();
+		Host.Part(roots, patch);
+		while (patch.activeSelf) { Assert.True(bush.activeSelf); Host.Step(); }
+		Host.Step();
+		Assert.False(bush.activeSelf);
+		Assert.Equal(11, bush.layer);
+		Assert.True(bush.transform.position.z > -15f);
 	}
 
 	[Fact]
@@ -210,6 +292,16 @@ public class RunTests : Stage
 		Assert.InRange(tree.transform.eulerAngles.x, 320f, 330f);
 		Assert.True(flag.isAnimating);
 		Assert.True(trash == null);
+		// A mine cart is gone once the player touches it or it has passed z -30.
+		GameObject cart = Placed("MineCart"), passed = Placed("MineCart");
+		passed.transform.position = new Vector3(0f, 5.4f, -29f);
+		Host.Touch(player.gameObject, cart);
+		Host.Step();
+		Assert.True(cart == null);
+		Assert.True(passed != null);
+		passed.transform.position = new Vector3(0f, 5.4f, -31f);
+		Host.Step();
+		Assert.True(passed == null);
 	}
 
 	[Fact]

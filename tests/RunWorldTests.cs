@@ -78,6 +78,26 @@ public class RunWorldTests : Stage
 	}
 
 	[Fact]
+	public void OreSparksFlyOnTheirOwnClockWhileTheGameIsPaused()
+	{
+		PlayerMovement player = Run(true);
+		Host.Run(1.5f);
+		Time.timeScale = 0f;
+		Hit(player.gameObject, Ahead());
+		Host.Step();
+		GameObject[] sparks = Host.All().Where(g => g.name == "OreSpark" && g.activeInHierarchy).ToArray();
+		Transform shard = Host.All().First(g => g.name == "OreShard" && g.activeInHierarchy).transform;
+		Vector3[] from = sparks.Select(g => g.transform.position).ToArray();
+		Vector3 shardFrom = shard.position;
+		Host.Run(0.2f);
+		Assert.Equal(2, sparks.Length);
+		Assert.All(sparks, g => Assert.NotEqual(from[System.Array.IndexOf(sparks, g)], g.transform.position));
+		Assert.Equal(shardFrom, shard.position);
+		Host.Run(0.4f);
+		Assert.All(sparks, g => Assert.False(g.activeSelf));
+	}
+
+	[Fact]
 	public void OreStillInFlightWhenThePlayerDiesCountsInTheSavedTotalAndResults()
 	{
 		PlayerPrefs.SetInt("Total Ore", 100);
@@ -371,6 +391,14 @@ public class RunWorldTests : Stage
 		Assert.Equal(1, Count("sfx 28"));
 		Assert.False(splat.activeSelf);
 		Assert.Equal(start, splat.transform.localPosition);
+		// Another gull that flies into the screen's trigger splats too; anything else does not.
+		GameObject screen = GameObject.Find("GullScreen");
+		Host.Touch(Thing("Ore"), screen);
+		Host.Step();
+		Assert.False(splat.activeSelf);
+		Host.Touch(Thing("Seagull"), screen);
+		Host.Step();
+		Assert.True(splat.activeSelf);
 	}
 
 	[Fact]
