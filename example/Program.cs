@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using UnityEngine;
+using UnityEngine.Analytics;
 
 /// <summary>
 /// The start: plays the engine's part for the game's scripts. It builds the scenes the game loads,
@@ -10,7 +12,8 @@ using UnityEngine;
 /// </summary>
 public static class Program
 {
-	static int heard;
+	static int heard, sent, reported, failed;
+	static bool recording;
 
 	public static void Main(string[] args)
 	{
@@ -102,12 +105,29 @@ public static class Program
 		if (player != null && target != null) Host.Part(player, target);
 	}
 
-	/// <summary>Prints the sounds asked for since the last command.</summary>
+	/// <summary>Prints what came out since the last command: sounds asked for, what the outside services were told, and the scripts' exceptions (each distinct one once, with a count, as Unity's console collapses them).</summary>
 	static void Report()
 	{
 		if (AudioSource.played.Count > heard) Console.WriteLine("sounds " + string.Join(", ", AudioSource.played.Skip(heard)));
 		heard = AudioSource.played.Count;
+		if (Analytics.events.Count > sent) Console.WriteLine("analytics " + string.Join("; ", Analytics.events.Skip(sent).Select(e => e.Key + " (" + Pairs(e.Value) + ")")));
+		sent = Analytics.events.Count;
+		if (Social.reported.Count > reported) Console.WriteLine("achievements " + string.Join(", ", Social.reported.Skip(reported).Select(r => r.Key + " " + r.Value.ToString("0.#", CultureInfo.InvariantCulture) + "%")));
+		reported = Social.reported.Count;
+		if (Everyplay.recording != recording) Console.WriteLine(Everyplay.recording ? "replay recording" : "replay stopped (" + Pairs(Everyplay.metadata) + ")");
+		recording = Everyplay.recording;
+		foreach (var same in Host.errors.Skip(failed).GroupBy(Collapsed)) Console.WriteLine("script error " + same.Count() + "x " + same.Key);
+		failed = Host.errors.Count;
 	}
+
+	/// <summary>An exception as Unity's console collapses it: where it was thrown, its type and message.</summary>
+	static string Collapsed(Exception e)
+	{
+		Type site = e.TargetSite?.DeclaringType;
+		return (site == null ? "" : "in " + site.FullName + "." + e.TargetSite.Name + ": ") + e.GetType().Name + ": " + e.Message;
+	}
+
+	static string Pairs(IEnumerable<KeyValuePair<string, object>> pairs) { return string.Join(", ", pairs.Select(p => p.Key + " " + Convert.ToString(p.Value, CultureInfo.InvariantCulture))); }
 
 	static void Show()
 	{
