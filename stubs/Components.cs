@@ -23,8 +23,6 @@ namespace UnityEngine
 
 		public bool receiveShadows { get; set; } = true;
 
-		public Bounds bounds { get; set; }
-
 		/// <summary>The material asset; setting it drops the renderer's own copy.</summary>
 		public Material sharedMaterial { get { return instance ?? shared; } set { shared = value; instance = null; } }
 
@@ -44,10 +42,6 @@ namespace UnityEngine
 
 	public struct Bounds
 	{
-		public Bounds(Vector3 center, Vector3 size) { this.center = center; this.size = size; }
-
-		public Vector3 center { get; set; }
-
 		public Vector3 size { get; set; }
 
 		public Vector3 extents { get { return size * 0.5f; } }
@@ -56,8 +50,6 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		public bool enabled { get; set; } = true;
-
-		public bool isTrigger { get; set; }
 
 		public Bounds bounds { get; set; }
 	}
@@ -84,10 +76,6 @@ namespace UnityEngine
 	public class Light : Behaviour
 	{
 		public float intensity { get; set; } = 1f;
-
-		public float range { get; set; } = 10f;
-
-		public Color color { get; set; } = Color.white;
 	}
 
 	public class Camera : Behaviour
@@ -153,7 +141,7 @@ namespace UnityEngine
 
 	public class AudioSource : Behaviour
 	{
-		/// <summary>Host side: every clip asked to sound, in order, with the object that asked.</summary>
+		/// <summary>Host side: the name of every clip asked to sound, in order.</summary>
 		public static readonly List<string> played = new List<string>();
 
 		public AudioClip clip { get; set; }
@@ -212,12 +200,7 @@ namespace UnityEngine
 		}
 
 		public void SetTrigger(int id) { triggers.Add(id); }
-
-		public void SetTrigger(string name) { triggers.Add(StringToHash(name)); }
 	}
 
-	public class TextMesh : Component
-	{
-		public string text { get; set; }
-	}
+	public class TextMesh : Component { }
 }

@@ -57,8 +57,6 @@ namespace UnityEngine
 
 	public static class Input
 	{
-		static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
-
 		internal static Touch[] touches = new Touch[0];
 
 		public static Vector3 acceleration { get; internal set; }
@@ -69,14 +67,10 @@ namespace UnityEngine
 
 		public static Touch GetTouch(int index) { return touches[index]; }
 
-		public static float GetAxisRaw(string axisName) { return axes.TryGetValue(axisName, out float v) ? v : 0f; }
-
-		/// <summary>Host side: sets what GetAxisRaw reports for an axis.</summary>
-		public static void SetAxis(string axisName, float value) { axes[axisName] = value; }
+		public static float GetAxisRaw(string axisName) { return 0f; }
 
 		internal static void Reset()
 		{
-			axes.Clear();
 			touches = new Touch[0];
 			acceleration = new Vector3(0f, 0f, -1f);
 			mousePosition = Vector3.zero;
@@ -141,8 +135,6 @@ namespace UnityEngine
 
 		public static void InitState(int seed) { generator = new System.Random(seed); }
 
-		public static float value { get { return (float)generator.NextDouble(); } }
-
 		public static int Range(int min, int max) { return max <= min ? min : generator.Next(min, max); }
 
 		public static float Range(float min, float max) { return min + (float)(generator.Next(0, 1 << 24) / (double)((1 << 24) - 1)) * (max - min); }
@@ -170,12 +162,9 @@ namespace UnityEngine
 
 	public static class Debug
 	{
-		/// <summary>Host side: where Log writes; null discards.</summary>
-		public static TextWriter output;
+		public static void Log(object message) { }
 
-		public static void Log(object message) { output?.WriteLine(message); }
-
-		public static void LogError(object message) { output?.WriteLine(message); }
+		public static void LogError(object message) { }
 	}
 
 	public static class Application
@@ -216,13 +205,10 @@ namespace UnityEngine
 		public float x, y, width, height;
 	}
 
-	/// <summary>Immediate-mode buttons: the host says which label is pressed this frame.</summary>
+	/// <summary>Immediate-mode buttons: none is pressed here.</summary>
 	public static class GUI
 	{
-		/// <summary>Host side: the label of the button pressed this frame, if any.</summary>
-		public static string pressed;
-
-		public static bool Button(Rect position, string text) { return pressed == text; }
+		public static bool Button(Rect position, string text) { return false; }
 	}
 
 	[AttributeUsage(AttributeTargets.Field)]

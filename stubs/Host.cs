@@ -173,9 +173,9 @@ namespace UnityEngine
 			return found;
 		}
 
-		internal static object Call(Behaviour b, string name) { return Call(b, name, null, false); }
+		internal static object Call(Behaviour b, string name) { return Call(b, name, null); }
 
-		internal static object Call(Behaviour b, string name, object arg, bool raw)
+		internal static object Call(Behaviour b, string name, object arg)
 		{
 			MethodInfo m = Find(b.GetType(), name);
 			if (m == null) return null;
@@ -189,7 +189,7 @@ namespace UnityEngine
 				Debug.LogError(b.GetType().Name + "." + name + ": " + e.InnerException);
 				return null;
 			}
-			if (!raw && result is IEnumerator routine && b is MonoBehaviour mb) return StartCoroutine(mb, routine);
+			if (result is IEnumerator routine && b is MonoBehaviour mb) return StartCoroutine(mb, routine);
 			return result;
 		}
 
@@ -198,7 +198,7 @@ namespace UnityEngine
 		{
 			bool any = false;
 			foreach (Behaviour b in Behaviours(go))
-				if (b.enabled && !b.destroyed && Find(b.GetType(), name) != null) { any = true; Call(b, name, arg, false); }
+				if (b.enabled && !b.destroyed && Find(b.GetType(), name) != null) { any = true; Call(b, name, arg); }
 			return any;
 		}
 
@@ -295,7 +295,7 @@ namespace UnityEngine
 			if (c is MonoBehaviour m) { StopCoroutines(m, null); CancelInvoke(m, null); }
 		}
 
-		internal static Object Clone(Object original, Vector3? position, Quaternion? rotation, Transform parent)
+		internal static Object Clone(Object original, Vector3? position, Quaternion? rotation)
 		{
 			GameObject source = original is Component oc ? oc.gameObject : original as GameObject;
 			if (source == null) return original is Material mat ? new Material(mat) : original;
@@ -303,7 +303,6 @@ namespace UnityEngine
 			GameObject copy = CopyTree(source, map);
 			foreach (GameObject g in Tree(copy))
 				foreach (Component c in g.components) Remap(c, map);
-			if (parent != null) copy.transform.SetParent(parent, false);
 			if (position.HasValue) copy.transform.position = position.Value;
 			if (rotation.HasValue) copy.transform.rotation = rotation.Value;
 			if (building == 0)

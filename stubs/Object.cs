@@ -34,15 +34,9 @@ namespace UnityEngine
 
 		public static void Destroy(Object obj, float t) { Host.QueueDestroy(obj, t); }
 
-		public static Object Instantiate(Object original) { return Host.Clone(original, null, null, null); }
+		public static Object Instantiate(Object original) { return Host.Clone(original, null, null); }
 
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Host.Clone(original, position, rotation, null); }
-
-		public static Object Instantiate(Object original, Transform parent) { return Host.Clone(original, null, null, parent); }
-
-		public static T Instantiate<T>(T original) where T : Object { return (T)Host.Clone(original, null, null, null); }
-
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Host.Clone(original, position, rotation, null); }
+		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Host.Clone(original, position, rotation); }
 	}
 
 	public sealed class GameObject : Object
@@ -58,8 +52,6 @@ namespace UnityEngine
 
 		public int layer { get; set; }
 
-		public GameObject() : this("New Game Object") { }
-
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -68,8 +60,6 @@ namespace UnityEngine
 			Attach(transform);
 			Host.Register(this);
 		}
-
-		public GameObject gameObject { get { return this; } }
 
 		public bool activeSelf { get { return selfActive; } }
 
@@ -113,8 +103,6 @@ namespace UnityEngine
 
 		public Component[] GetComponents(Type type) { return components.Where(c => !c.destroyed && type.IsInstanceOfType(c)).ToArray(); }
 
-		public T[] GetComponents<T>() { return GetComponents(typeof(T)).Cast<T>().ToArray(); }
-
 		public Component GetComponentInChildren(Type type) { return GetComponentsInChildren(type, false).FirstOrDefault(); }
 
 		public T GetComponentInChildren<T>() { return (T)(object)GetComponentInChildren(typeof(T)); }
@@ -127,10 +115,6 @@ namespace UnityEngine
 			Collect(this, type, includeInactive, found);
 			return found.ToArray();
 		}
-
-		public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren(typeof(T), false).Cast<T>().ToArray(); }
-
-		public T[] GetComponentsInChildren<T>(bool includeInactive) { return GetComponentsInChildren(typeof(T), includeInactive).Cast<T>().ToArray(); }
 
 		static void Collect(GameObject go, Type type, bool includeInactive, List<Component> found)
 		{
@@ -162,21 +146,7 @@ namespace UnityEngine
 
 		public Component GetComponent(string type) { return gameObject.GetComponent(type); }
 
-		public Component[] GetComponents(Type type) { return gameObject.GetComponents(type); }
-
-		public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
-
-		public Component GetComponentInChildren(Type type) { return gameObject.GetComponentInChildren(type); }
-
-		public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
-
 		public Component[] GetComponentsInChildren(Type type) { return gameObject.GetComponentsInChildren(type); }
-
-		public Component[] GetComponentsInChildren(Type type, bool includeInactive) { return gameObject.GetComponentsInChildren(type, includeInactive); }
-
-		public T[] GetComponentsInChildren<T>() { return gameObject.GetComponentsInChildren<T>(); }
-
-		public T[] GetComponentsInChildren<T>(bool includeInactive) { return gameObject.GetComponentsInChildren<T>(includeInactive); }
 
 	}
 
@@ -203,13 +173,9 @@ namespace UnityEngine
 	{
 		public Coroutine StartCoroutine(IEnumerator routine) { return Host.StartCoroutine(this, routine); }
 
-		public Coroutine StartCoroutine(string methodName) { return StartCoroutine((IEnumerator)Host.Call(this, methodName, null, true)); }
-
 		public void Invoke(string methodName, float time) { Host.Invoke(this, methodName, time, -1f); }
 
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { Host.Invoke(this, methodName, time, repeatRate); }
-
-		public void CancelInvoke() { Host.CancelInvoke(this, null); }
 
 		public void CancelInvoke(string methodName) { Host.CancelInvoke(this, methodName); }
 
@@ -233,8 +199,6 @@ namespace UnityEngine
 	public class AsyncOperation : YieldInstruction
 	{
 		public bool isDone { get; internal set; }
-
-		public float progress { get { return isDone ? 1f : 0f; } }
 
 		public bool allowSceneActivation { get; set; } = true;
 	}

@@ -74,10 +74,6 @@ namespace UnityEngine
 
 		public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value); } }
 
-		public Vector3 up { get { return rotation * Vector3.up; } }
-
-		public Vector3 right { get { return rotation * Vector3.right; } }
-
 		public Vector3 TransformPoint(Vector3 point) { return position + rotation * Vector3.Scale(lossyScale, point); }
 
 		public Vector3 InverseTransformPoint(Vector3 point)
@@ -97,11 +93,6 @@ namespace UnityEngine
 		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
 
 		public void Translate(float x, float y, float z, Space relativeTo) { Translate(new Vector3(x, y, z), relativeTo); }
-
-		public void Translate(Vector3 translation, Transform relativeTo)
-		{
-			position += relativeTo == null ? translation : relativeTo.rotation * translation;
-		}
 
 		public void Rotate(Vector3 eulers) { Rotate(eulers, Space.Self); }
 
@@ -125,10 +116,6 @@ namespace UnityEngine
 		}
 
 		public void LookAt(Transform target) { LookAt(target.position, Vector3.up); }
-
-		public void LookAt(Transform target, Vector3 worldUp) { LookAt(target.position, worldUp); }
-
-		public void LookAt(Vector3 worldPosition) { LookAt(worldPosition, Vector3.up); }
 
 		public void LookAt(Vector3 worldPosition, Vector3 worldUp)
 		{

@@ -9,10 +9,6 @@ namespace UnityEngine.UI
 
 		public float value { get; set; }
 
-		public float normalizedValue
-		{
-			get { return maxValue == minValue ? 0f : (value - minValue) / (maxValue - minValue); }
-			set { this.value = minValue + value * (maxValue - minValue); }
-		}
+		public float normalizedValue { get { return maxValue == minValue ? 0f : (value - minValue) / (maxValue - minValue); } }
 	}
 }

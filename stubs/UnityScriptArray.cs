@@ -10,7 +10,7 @@ namespace UnityScript.Lang
 
 		public int length { get { return items.Count; } }
 
-		public object this[int index] { get { return items[index]; } set { items[index] = value; } }
+		public object this[int index] { get { return items[index]; } }
 
 		public int Push(object value)
 		{
