@@ -175,6 +175,8 @@ public class MenuShopTests : Stage
 			Host.Tap(GameObject.Find("Back"));
 			Host.Step();
 			Assert.Equal("mainMenu", Host.scene);
+			Assert.Equal(1, PlayerPrefs.GetInt("StartUpAnimationDelay"));
+			PlayerPrefs.SetInt("StartUpAnimationDelay", 0);
 		}
 		Host.Step();
 		Host.Tap(GameObject.Find("Link"));

@@ -142,23 +142,16 @@ public class MenuVehiclesTests : Stage
 		Assert.True(Named("Vehicle 0" + bought).GetComponent<VehicleSelectButton>().tappable);
 		Assert.Equal("Red", Look("Vehicle 0" + bought + " Model"));
 		Assert.True(Named("Paint Red").activeSelf && Named("Paint Orange").activeSelf && !Named("Paint Yellow").activeSelf);
-	}
-
-	[Fact]
-	public void APurchaseReportsItsAnalyticsAndAchievementsAndRaisesThePriceTier()
-	{
-		PlayerPrefs.SetInt("Total Ore", 600);
-		Menu(1, 1, 2);
-		Host.Tap(Named("BuyVehicle"));
-		Host.Run(2f);
-		Assert.Equal(100, PlayerPrefs.GetInt("Total Ore"));
-		Assert.Equal("1000", Shows("VehicleCost"));
-		int bought = Enumerable.Range(3, 34).Single(i => PlayerPrefs.GetInt("Vehicle" + i.ToString("00") + "Available") == 1);
-		Assert.True(Named("Vehicle " + bought.ToString("00")).GetComponent<VehicleSelectButton>().tappable);
 		var unlocked = Analytics.events.Single(e => e.Key == "Vehicle Unlocked");
 		Assert.Equal(Named("BuyVehicle").GetComponent<VehicleBuyButton>().lastVehicleUnlocked, unlocked.Value["lastVehicleUnlocked"]);
-		Assert.Contains(new KeyValuePair<string, double>("vehiclesUnlocked", 300.0 / 45), Social.reported);
+		Assert.Contains(new KeyValuePair<string, double>("vehiclesUnlocked", 200.0 / 45), Social.reported);
 		Assert.Contains(Social.reported, r => r.Key == "newColorUnlocked");
+		// Once a vehicle is picked, the purchase that makes three owned raises the price tier.
+		Menu(bought);
+		Host.Tap(Named("BuyVehicle"));
+		Host.Run(2f);
+		Assert.Equal(0, PlayerPrefs.GetInt("Total Ore"));
+		Assert.Equal("1000", Shows("VehicleCost"));
 	}
 
 	[Fact]

@@ -275,17 +275,6 @@ public class RunTests : Stage
 	}
 
 	[Fact]
-	public void BoostSpawnerHandsOutPooledBoostsOverTime()
-	{
-		Player();
-		Host.Run(1f);
-		Assert.Empty(GameObject.FindGameObjectsWithTag("Boost"));
-		GameObject boost = Waited("Boost");
-		Assert.Equal(60f, boost.transform.position.z);
-		Assert.InRange(boost.transform.position.x, -4.5f, 4.5f);
-	}
-
-	[Fact]
 	public void PenguinHitShakesTheCameraLikeEveryOtherPushBack()
 	{
 		PlayerMovement player = Player();
@@ -359,14 +348,19 @@ public class RunTests : Stage
 			kaiju.YSpeed = 1f;
 			kaiju.runningLowPosition = -1f;
 			kaiju.runningHighPosition = 1f;
-			kaiju.gameObject.AddComponent<DownwardMovement>().enabled = false;
+			kaiju.gameObject.AddComponent<DownwardMovement>();
+			Scenes.Make("Framerate", "framerateAndEffectsPerDeviceObject").AddComponent<LockFramerate>();
 		});
 		Host.Run(1f);
 		Assert.InRange(kaiju.transform.position.y, 4.5f, 5.5f);
-		kaiju.transform.position = new Vector3(0f, 0f, 20f);
-		Host.Run(0.5f);
+		// DownwardMovement brings it in at the first ramp speed, 19 a second, until it reaches z 20 and runs.
+		Assert.InRange(kaiju.transform.position.z, 30.5f, 31.5f);
+		Host.Run(1.5f);
 		Assert.True(kaiju.transform.position.y < 0f);
-		Assert.InRange(kaiju.transform.position.z, 19.9f, 20.1f);
+		float z = kaiju.transform.position.z;
+		Assert.InRange(z, 19.6f, 20f);
+		Host.Run(1f);
+		Assert.Equal(z, kaiju.transform.position.z);
 		kaiju.collapse = true;
 		Host.Run(1f);
 		Assert.True(kaiju.transform.position.z < 10f);

@@ -67,18 +67,4 @@ public class SettingsTests : Stage
 		Host.Tap(GameObject.Find("ClearSaves"));
 		Assert.False(PlayerPrefs.HasKey("Total Ore"));
 	}
-
-	[Fact]
-	public void BackFromSettingsAndCreditsReturnsToTheMenuWithoutItsIntroDelay()
-	{
-		Host.Tap(Settings());
-		Host.Step();
-		Assert.Equal("mainMenu", Host.scene);
-		Assert.Equal(1, PlayerPrefs.GetInt("StartUpAnimationDelay"));
-		Host.LoadScene("Credits");
-		Host.Step();
-		Host.Tap(GameObject.Find("Back"));
-		Host.Step();
-		Assert.Equal("mainMenu", Host.scene);
-	}
 }
