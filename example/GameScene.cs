@@ -291,13 +291,11 @@ public static partial class Scenes
 	/// <summary>A roadside bush: it scrolls in and changes render layer as it nears; its roots hide it once the path patch they touched is gone.</summary>
 	static GameObject Bush()
 	{
-		GameObject bush = Make("Bush");
-		Paint(bush, "Bush");
-		bush.AddComponent<DownwardMovement>();
+		GameObject bush = Scrolling("Bush", "Untagged");
 		bush.AddComponent<ChangeLayerAtZ>();
 		var roots = Make("BushRoots", "BushRoots", bush).AddComponent<OnTriggerExit>();
 		roots.parentObject = roots.grassyBottom = bush;
-		return Host.Prefab(bush);
+		return bush;
 	}
 
 	/// <summary>A child placed at a world offset from its parent section.</summary>

@@ -91,7 +91,7 @@ public class RunWorldTests : Stage
 		Vector3 shardFrom = shard.position;
 		Host.Run(0.2f);
 		Assert.Equal(2, sparks.Length);
-		Assert.All(sparks, g => Assert.NotEqual(from[System.Array.IndexOf(sparks, g)], g.transform.position));
+		for (int i = 0; i < sparks.Length; i++) Assert.NotEqual(from[i], sparks[i].transform.position);
 		Assert.Equal(shardFrom, shard.position);
 		Host.Run(0.4f);
 		Assert.All(sparks, g => Assert.False(g.activeSelf));
