@@ -35,9 +35,13 @@ public void  Start ()
 // Setting the flag makes the first Update paint the button, so a button is coloured before any
 // vehicle is picked.
 changeVehicleButtons = true; //the colors are not given buttons until the variable is true
-	// The handler is added here and never removed in this class, so a destroyed button stays on
-	// the event's list.
+	// The handler is added here and removed when the button is destroyed.
 	EventManagerVehicleSelectButton.OnVehicleSelectButtonPressed    += changeVehicleButtonsToTrue; 
+} 
+
+public void  OnDestroy ()
+{
+	EventManagerVehicleSelectButton.OnVehicleSelectButtonPressed    -= changeVehicleButtonsToTrue; 
 } 
 
 public void  Update ()

@@ -105,52 +105,52 @@ public class DownwardMovement : MonoBehaviour {
 				
 				if(Time.timeSinceLevelLoad >= speed16Time && Time.timeSinceLevelLoad < speed17Time && speed16Triggered == false){
 					environmentSpeed = speed16;
-					speed15Triggered = true;
+					speed16Triggered = true;
 				}
 				
 				if(Time.timeSinceLevelLoad >= speed17Time && Time.timeSinceLevelLoad < speed18Time && speed17Triggered == false){
 					environmentSpeed = speed17;
-					speed15Triggered = true;
+					speed17Triggered = true;
 				}
 				
 				if(Time.timeSinceLevelLoad >= speed18Time && Time.timeSinceLevelLoad < speed19Time && speed18Triggered == false){
 					environmentSpeed = speed18;
-					speed15Triggered = true;
+					speed18Triggered = true;
 				}
 				
 				if(Time.timeSinceLevelLoad >= speed19Time && Time.timeSinceLevelLoad < speed20Time && speed19Triggered == false){
 					environmentSpeed = speed19;
-					speed15Triggered = true;
+					speed19Triggered = true;
 				}
 				
 				if(Time.timeSinceLevelLoad >= speed20Time && Time.timeSinceLevelLoad < speed21Time && speed20Triggered == false){
 					environmentSpeed = speed20;
-					speed15Triggered = true;
+					speed20Triggered = true;
 				}
 				
 				if(Time.timeSinceLevelLoad >= speed21Time && Time.timeSinceLevelLoad < speed22Time && speed21Triggered == false){
 					environmentSpeed = speed21;
-					speed15Triggered = true;
+					speed21Triggered = true;
 				}
 				
 				if(Time.timeSinceLevelLoad >= speed22Time && Time.timeSinceLevelLoad < speed23Time && speed22Triggered == false){
 					environmentSpeed = speed22;
-					speed15Triggered = true;
+					speed22Triggered = true;
 				}
 				
 				if(Time.timeSinceLevelLoad >= speed23Time && Time.timeSinceLevelLoad < speed24Time && speed23Triggered == false){
 					environmentSpeed = speed23;
-					speed15Triggered = true;
+					speed23Triggered = true;
 				}
 				
 				if(Time.timeSinceLevelLoad >= speed24Time && Time.timeSinceLevelLoad < speed25Time && speed24Triggered == false){
 					environmentSpeed = speed24;
-					speed15Triggered = true;
+					speed24Triggered = true;
 				}
 				
 				if(Time.timeSinceLevelLoad >= speed25Time && speed25Triggered == false){
 					environmentSpeed = speed25;
-					speed15Triggered = true;
+					speed25Triggered = true;
 					maxSpeed = true;
 				}
 			}

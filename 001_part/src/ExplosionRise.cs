@@ -95,6 +95,8 @@ public class ExplosionRise : MonoBehaviour
 		
 		variableSet = false;
 		
+		startPosition = transform.localPosition.z;
+		
 		state1 = true;
 		state2 = false;
 		state3 = false;
@@ -132,8 +134,7 @@ public class ExplosionRise : MonoBehaviour
 		if (explosionStartsInFinalPosition == checkExplosionStartsInFinalPosition)
 		{
 
-			// Uses startPosition, which this path never records, so the final offset is measured
-			// from whatever startPosition already holds.
+			// The final offset is measured from the start Z recorded in Start.
 			transform.localPosition = new Vector3 (transform.localPosition.x, transform.localPosition.y,
 			                                               startPosition - rise5);
 			                                               

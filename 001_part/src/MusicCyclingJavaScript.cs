@@ -168,13 +168,17 @@ public class MusicCyclingJavaScript : MonoBehaviour
 		
 		//Start the music on the first track
 		if(audioSource.playOnAwake == false) {
-			// Only starts playback when playOnAwake is off; with it on, lastTrack stays at its
-			// default and nothing here calls Play.
+			// With playOnAwake on, lastTrack stays at its default and the source is already
+			// playing; it is only moved on to the vehicle's first clip below.
 			audioSource.clip = soundtrack[0];
 			audioSource.Play();
 			lastTrack = 0;
 			musicPlaying = true;
 			audioCheck = 0;
+		}
+		else if(audioSource.clip != soundtrack[0]) {
+			audioSource.clip = soundtrack[0];
+			audioSource.Play();
 		}
 		
 	}

@@ -80,9 +80,9 @@ public class NewRotateBackForth : MonoBehaviour
 		//check to see if the Enable Timer is on, this is so that the following vairables don't get set prematurely
 		if(reactivateToggle == false) {	
 			//Record the starting rotation, in case the object uses another script to rotate on its trigger, so the 3 lines next should return it to its original rotations
-			startRotationX = transform.localRotation.x;
-			startRotationY = transform.localRotation.y;
-			startRotationZ = transform.localRotation.z;
+			startRotationX = transform.localEulerAngles.x;
+			startRotationY = transform.localEulerAngles.y;
+			startRotationZ = transform.localEulerAngles.z;
 			startTimeLogged = false;
 			originalRotationAmount = rotationAmount;
 			originalRotationSpeed = rotationSpeed;
@@ -102,9 +102,7 @@ public class NewRotateBackForth : MonoBehaviour
 		////////////
 		/////////////this will return the object to its original local rotation and restore the original rotation amount and speed
 		//////////////////
-		transform.localRotation = new Quaternion(startRotationX, transform.localRotation.y, transform.localRotation.z, transform.localRotation.w);
-		transform.localRotation = new Quaternion(transform.localRotation.x, startRotationY, transform.localRotation.z, transform.localRotation.w);
-		transform.localRotation = new Quaternion(transform.localRotation.x, transform.localRotation.y, startRotationZ, transform.localRotation.w);
+		transform.localRotation = Quaternion.Euler(startRotationX, startRotationY, startRotationZ);
 		rotationAmount = originalRotationAmount;
 		rotationSpeed = originalRotationSpeed;
 	}
@@ -116,9 +114,9 @@ public class NewRotateBackForth : MonoBehaviour
 			// from zero on this frame.
 			if(changeMotion == true) {
 				//Record the starting rotation, in case the object uses another script to rotate on its trigger, so the 3 lines next should return it to its original rotations
-				startRotationX = transform.localRotation.x;
-				startRotationY = transform.localRotation.y;
-				startRotationZ = transform.localRotation.z;
+				startRotationX = transform.localEulerAngles.x;
+				startRotationY = transform.localEulerAngles.y;
+				startRotationZ = transform.localEulerAngles.z;
 				startTimeLogged = false;
 				changeMotion = false;
 			}

@@ -47,9 +47,9 @@ public class NewRotateBackForthNonDeltaTime : MonoBehaviour
 	public virtual void  OnEnable (){
 		
 		//Record the starting rotation, in case the object uses another script to rotate on its trigger, so the 3 lines next should return it to its original rotations
-		startRotationX = transform.localRotation.x;
-		startRotationY = transform.localRotation.y;
-		startRotationZ = transform.localRotation.z;
+		startRotationX = transform.localEulerAngles.x;
+		startRotationY = transform.localEulerAngles.y;
+		startRotationZ = transform.localEulerAngles.z;
 		startTimeLogged = false;
 		 
 	}
@@ -58,9 +58,7 @@ public class NewRotateBackForthNonDeltaTime : MonoBehaviour
 		////////////
 		/////////////this will return the object to its original local rotation
 		//////////////////
-		transform.localRotation = new Quaternion(startRotationX, transform.localRotation.y, transform.localRotation.z, transform.localRotation.w);
-		transform.localRotation = new Quaternion(transform.localRotation.x, startRotationY, transform.localRotation.z, transform.localRotation.w);
-		transform.localRotation = new Quaternion(transform.localRotation.x, transform.localRotation.y, startRotationZ, transform.localRotation.w);
+		transform.localRotation = Quaternion.Euler(startRotationX, startRotationY, startRotationZ);
 	}
 	
 	

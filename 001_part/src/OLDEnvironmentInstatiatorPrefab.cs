@@ -19,11 +19,11 @@ public class OLDEnvironmentInstatiatorPrefab : MonoBehaviour
 
 	public virtual void Fire()
 	{
-		// Spawns a random object in every frame that z is below 90 and this component is enabled.
+		// Spawns a random object on the first frame that z is below 90, then disables itself.
 		if (!(base.transform.position.z >= 90f))
 		{
 			UnityEngine.Object.Instantiate(this.objs[UnityEngine.Random.Range(0, this.objs.Length)], base.transform.position, Quaternion.identity);
-			((EnvironmentInstatiatorPrefab)this.GetComponent(typeof(EnvironmentInstatiatorPrefab))).enabled = false;
+			((OLDEnvironmentInstatiatorPrefab)this.GetComponent(typeof(OLDEnvironmentInstatiatorPrefab))).enabled = false;
 		}
 	}
 }

@@ -63,7 +63,11 @@ public class OnPressLinkOut : MonoBehaviour
 			((AsyncOperation)this.async).allowSceneActivation = true;
 		}
 		// Passes the request to the preloading instance, which activates the menu in its Update.
-		this.targetloadsMenuScript.goToMenu = true;
+		// The preloader itself never finds it: its Start waits on the held-back load.
+		if (this.targetloadsMenuScript != null)
+		{
+			this.targetloadsMenuScript.goToMenu = true;
+		}
 		this.goToMenu = true;
 	}
 

@@ -42,14 +42,15 @@ public class OreBurst : MonoBehaviour
         SFXController = GameObject.FindGameObjectWithTag("SFXController");
         targetSFXScript = (SFXControllerJavaScript)SFXController.GetComponent(typeof(SFXControllerJavaScript));
 
-        // Start runs after the first OnEnable, so the first enable applies a zero startScale; the
-        // scale is taken here and reused on later enables.
+        // Start runs after the first OnEnable, which keeps the placed scale while startScale is
+        // unset; the scale is taken here and reused on later enables.
         startScale = transform.localScale;
     }
 
     public void OnEnable()
     {
-        transform.localScale = startScale;
+        if (startScale != Vector3.zero)
+            transform.localScale = startScale;
         
         // Float Random.Range includes both ends.
         shrinkSpeed = UnityEngine.Random.Range(shrinkSpeedMin, shrinkSpeedMax);
@@ -180,7 +181,8 @@ public class OreBurstRealtime : MonoBehaviour {
 
     public void OnEnable()
     {
-        transform.localScale = startScale;
+        if (startScale != Vector3.zero)
+            transform.localScale = startScale;
         
         shrinkSpeed = UnityEngine.Random.Range(shrinkSpeedMin, shrinkSpeedMax);
         

@@ -137,7 +137,8 @@ public class OreCollisionController : MonoBehaviour
         alternateDeltaTime = currentFrame - previousFrame;
         previousFrame = Time.realtimeSinceStartup;
         
-        distanceBetweenOreAndTarget = Vector3.Distance(transform.position, oreTargetPos.transform.position);
+        // Without a target the ore cannot arrive.
+        distanceBetweenOreAndTarget = oreTargetPos != null ? Vector3.Distance(transform.position, oreTargetPos.position) : Mathf.Infinity;
         
         if (oreTargetPos != null)
         {

@@ -107,13 +107,11 @@ public class RotateBackAndForth : MonoBehaviour
 			{
 				firstRotate = true;
 			}
-			// Y and Z also require exact equality, so on those axes the buffer does not widen the
-			// return window.
-			if (rotateY == flag && currentRotationYRounded == startRotationY && currentRotationYRounded >= startRotationY - currentRotationBuffer && currentRotationYRounded <= startRotationY + currentRotationBuffer)
+			if (rotateY == flag && currentRotationYRounded >= startRotationY - currentRotationBuffer && currentRotationYRounded <= startRotationY + currentRotationBuffer)
 			{
 				firstRotate = true;
 			}
-			if (rotateZ == flag && currentRotationZRounded == startRotationZ && currentRotationZRounded >= startRotationZ - currentRotationBuffer && currentRotationZRounded <= startRotationZ + currentRotationBuffer)
+			if (rotateZ == flag && currentRotationZRounded >= startRotationZ - currentRotationBuffer && currentRotationZRounded <= startRotationZ + currentRotationBuffer)
 			{
 				firstRotate = true;
 			}

@@ -37,6 +37,10 @@ public class RotateContinuously : MonoBehaviour
 
 	private float startRotationZ;
 
+	private float startRotationW;
+
+	private bool startRotationStored;
+
 	private float timeMultiplier;
 
 	public bool useDeltaTime;
@@ -84,6 +88,7 @@ public class RotateContinuously : MonoBehaviour
 			startRotationX = this.transform.rotation.x;
 			startRotationY = this.transform.rotation.y;
 			startRotationZ = this.transform.rotation.z;
+			startRotationW = this.transform.rotation.w;
 			localRotation = false;
 		}
 		if (localRotation == flag)
@@ -91,7 +96,9 @@ public class RotateContinuously : MonoBehaviour
 			startRotationX = this.transform.localRotation.x;
 			startRotationY = this.transform.localRotation.y;
 			startRotationZ = this.transform.localRotation.z;
+			startRotationW = this.transform.localRotation.w;
 		}
+		startRotationStored = true;
 		// When watching, isAnimating is forced on as soon as the MenuVehicleHolder leaves its
 		// start position.
 		if (watchForMovement == flag)
@@ -109,33 +116,17 @@ public class RotateContinuously : MonoBehaviour
 			// Re-rolled on every enable, between 80 and 110 by default.
 			rotationSpeed = UnityEngine.Random.Range(rotationSpeedMin, rotationSpeedMax);
 		}
-		if (resetToStartRotation == flag)
+		realTime = Time.realtimeSinceStartup;
+		// The first enable runs before Start has stored the start rotation, so it keeps the placed one.
+		if (resetToStartRotation == flag && startRotationStored)
 		{
 			if (worldRotation == flag)
 			{
-				// Writes back only x, y, z; w is left as it was, so the result can differ from the
-				// start rotation if the object has turned.
-				Quaternion quaternion = this.transform.rotation;
-				quaternion.x = startRotationX;
-				this.transform.rotation = quaternion;
-				Quaternion quaternion2 = this.transform.rotation;
-				quaternion2.y = startRotationY;
-				this.transform.rotation = quaternion2;
-				Quaternion quaternion3 = this.transform.rotation;
-				quaternion3.z = startRotationZ;
-				this.transform.rotation = quaternion3;
+				this.transform.rotation = new Quaternion(startRotationX, startRotationY, startRotationZ, startRotationW);
 			}
 			if (localRotation == flag)
 			{
-				Quaternion quaternion = this.transform.localRotation;
-				quaternion.x = startRotationX;
-				this.transform.localRotation = quaternion;
-				Quaternion quaternion2 = this.transform.localRotation;
-				quaternion2.y = startRotationY;
-				this.transform.localRotation = quaternion2;
-				Quaternion quaternion3 = this.transform.localRotation;
-				quaternion3.z = startRotationZ;
-				this.transform.localRotation = quaternion3;
+				this.transform.localRotation = new Quaternion(startRotationX, startRotationY, startRotationZ, startRotationW);
 			}
 		}
 	}
@@ -157,8 +148,7 @@ public class RotateContinuously : MonoBehaviour
 			}
 			if (useRealTime == flag)
 			{
-				// realTime starts at 0, so the first frame in this mode applies the whole time
-				// since startup.
+				// realTime is taken on enable, so the first frame applies only the time since then.
 				timeMultiplier = Time.realtimeSinceStartup - realTime;
 				realTime = Time.realtimeSinceStartup;
 			}

@@ -65,8 +65,12 @@ public class Shake : MonoBehaviour
 			// position.
 			camera1.transform.localPosition = new Vector3(xStartPos, yStartPos, zStartPos) + UnityEngine.Random.insideUnitSphere * shakeAmount * Time.timeScale;
 			// Runs down at decreaseFactor per second; with decreaseFactor left at 0 the shake
-			// never stops.
+			// never stops. When it ends, the camera goes back to its start position.
 			shakeLength -= Time.deltaTime * decreaseFactor;
+			if (shakeLength <= 0f)
+			{
+				camera1.transform.localPosition = new Vector3(xStartPos, yStartPos, zStartPos);
+			}
 		}
 		else
 		{
@@ -93,6 +97,9 @@ public class Shake : MonoBehaviour
 		{
 			shakeBurstIncreasing = false;
 			shakeBurstDecreasing = true;
+			// The return to the minimum is timed afresh from the peak.
+			shakeBurstStartTime = Time.time;
+			shakeBurstTime = 0f;
 		}
 		if (shakeBurstDecreasing == num)
 		{

@@ -277,6 +277,8 @@ public class SkillUnlockButton : MonoBehaviour
 			// returns for a vehicle with no saved skill.
 			skillItem[vehicleSkill].SetActive(true);
 			Invoke("SetSkillToPlayerPref", 0f);
+			// Reloads the saved skill next frame, which rebuilds the pool without it.
+			setCurrentVehicleSkill = true;
 			saveNewSkill = false;
 		}
 		// Repaints only when the polled total changes: materials[0] when a roll is affordable,
@@ -702,8 +704,10 @@ public class SkillUnlockButton : MonoBehaviour
 		{
 			vehicleSkill = PlayerPrefs.GetInt("vehicle45Skill");
 		}
-		// Scheduled after vehicleSkill is loaded, so the pool leaves out the vehicle's saved
-		// skill.
+		// The pool is emptied and scheduled after vehicleSkill is loaded, so it is built afresh
+		// without the vehicle's saved skill.
+		skillList.Clear();
+		skillsAdded = 0;
 		Invoke("AddSkillsToArray", 0f);
 		int num3 = 0;
 		GameObject[] array2 = skillItem;

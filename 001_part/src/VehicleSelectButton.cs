@@ -312,8 +312,8 @@ public class VehicleSelectButton : UnityEngine.MonoBehaviour
 		if (tappable)
 		{
 			// If the button has moved xLimitForPress or more from where it was pressed (for
-			// example, the carousel slid under the finger), the choice is not saved. The visual
-			// equipped state below still changes.
+			// example, the carousel slid under the finger), neither the choice nor the
+			// equipped look changes.
 			if (!(((UnityEngine.Component)this).transform.position.x <= xPositionWhenPressed - xLimitForPress))
 			        if (!(((UnityEngine.Component)this).transform.position.x >= xPositionWhenPressed + xLimitForPress))
 			        {
@@ -322,31 +322,31 @@ public class VehicleSelectButton : UnityEngine.MonoBehaviour
 			            UnityEngine.PlayerPrefs.SetInt("Active Vehicle", setSavedVehicleAs);
 			            targetSFXScript.buttonClick = true;
 			            UnityEngine.PlayerPrefs.SetInt("FirstVehiclePicked", 1);
+			            // Clears the equipped look from every other cubby before marking this one,
+			            // which keeps a single equipped cubby.
+			            for (int index = 0; index < allCubbies.Length; index++)
+			            {
+			                ChangeMaterialVehicleSelect otherCubbyMaterial = (ChangeMaterialVehicleSelect)allCubbies[index].GetComponent(typeof(ChangeMaterialVehicleSelect));
+			                if (otherCubbyMaterial.equippedTexture)
+			                {
+			                    otherCubbyMaterial.activeTexture = true;
+			                    otherCubbyMaterial.equippedTexture = false;
+			                    otherCubbyMaterial.textureChanged = true;
+			                }
+			            }
+			            ChangeMaterialVehicleSelect vehicleMaterial = (ChangeMaterialVehicleSelect)vehicleMesh.GetComponent(typeof(ChangeMaterialVehicleSelect));
+			            vehicleMaterial.activeTexture = false;
+			            vehicleMaterial.inactiveTexture = false;
+			            vehicleMaterial.equippedTexture = true;
+			            vehicleMaterial.textureChanged = true;
+			            ChangeMaterialVehicleSelect cubbyMaterial = (ChangeMaterialVehicleSelect)cubbyMesh.GetComponent(typeof(ChangeMaterialVehicleSelect));
+			            cubbyMaterial.activeTexture = false;
+			            cubbyMaterial.inactiveTexture = false;
+			            cubbyMaterial.equippedTexture = true;
+			            cubbyMaterial.textureChanged = true;
+			            returnHandleInactive.SetActive(false);
+			            returnHandleActive.SetActive(true);
 			        }
-			// Clears the equipped look from every other cubby before marking this one, which keeps
-			// a single equipped cubby.
-			for (int index = 0; index < allCubbies.Length; index++)
-			{
-				ChangeMaterialVehicleSelect otherCubbyMaterial = (ChangeMaterialVehicleSelect)allCubbies[index].GetComponent(typeof(ChangeMaterialVehicleSelect));
-				if (otherCubbyMaterial.equippedTexture)
-				{
-					otherCubbyMaterial.activeTexture = true;
-					otherCubbyMaterial.equippedTexture = false;
-					otherCubbyMaterial.textureChanged = true;
-				}
-			}
-			ChangeMaterialVehicleSelect vehicleMaterial = (ChangeMaterialVehicleSelect)vehicleMesh.GetComponent(typeof(ChangeMaterialVehicleSelect));
-			vehicleMaterial.activeTexture = false;
-			vehicleMaterial.inactiveTexture = false;
-			vehicleMaterial.equippedTexture = true;
-			vehicleMaterial.textureChanged = true;
-			ChangeMaterialVehicleSelect cubbyMaterial = (ChangeMaterialVehicleSelect)cubbyMesh.GetComponent(typeof(ChangeMaterialVehicleSelect));
-			cubbyMaterial.activeTexture = false;
-			cubbyMaterial.inactiveTexture = false;
-			cubbyMaterial.equippedTexture = true;
-			cubbyMaterial.textureChanged = true;
-			returnHandleInactive.SetActive(false);
-			returnHandleActive.SetActive(true);
 		}
 	}
 	

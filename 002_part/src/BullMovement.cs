@@ -45,6 +45,7 @@ public class BullMovement : MonoBehaviour
     private float tier2Height = 3.3f;
     private float tier3Height = 1.8f;
     private float tier4Height = 0.25f;
+    private float tier1Height;
     private bool rotationsSet;
     private bool jumpToTier3;
     private bool jumpToTier2;
@@ -120,10 +121,13 @@ public class BullMovement : MonoBehaviour
             landOnTier3 = false;
             landOnTier2 = false;
             landOnTier1 = false;
-            // This captures the tier-1 ground height for landOnTier1. Only downToTier2 and the
-            // jump start-height logging overwrite it later, and landOnTier1 returns the bull to
-            // whatever value it holds last.
-            jumpStartHeight = transform.position.y;
+            touchingElevatedPlatform = false;
+            landOnPlatform = false;
+            platformJump = false;
+            onElevatedPlatform = false;
+            // This captures the ground height for a landing without a jump and the tier-1 height
+            // for landOnTier1. downToTier2 logs the tier-1 height again as the bull leaves it.
+            jumpStartHeight = tier1Height = transform.position.y;
 
             // This is invoked by string name, so renaming ReactivateFalse silently stops the
             // toggle from clearing.
@@ -317,18 +321,14 @@ public class BullMovement : MonoBehaviour
         //hit down to 2nd tier
         if(downToTier2 == active)
         {
-            // Only the drop to tier 2 logs the start height, which records the tier-1 height
-            // before the bull leaves it. The later jump back up to tier 1 lands at that logged
-            // height.
-            if(startHeightLogged == false)
-            {
-                jumpStartHeight = transform.position.y;
-                startHeightLogged = true;
-            }
+            // The drop to tier 2 logs the tier-1 height before the bull leaves it, apart from
+            // the jump start height, so a ramp on a lower tier lands on that tier. The later jump
+            // back up to tier 1 lands at the logged height.
             // For tier moves, rotationsSet holds the spin rates once per move and is cleared on
             // each tier landing. startHeightLogged is left alone.
             if(rotationsSet == false)
             {
+                tier1Height = transform.position.y;
                 jumpRotationXSpeed = UnityEngine.Random.Range(jumpRotationXMin, jumpRotationXMax);
                 jumpRotationZSpeed = UnityEngine.Random.Range(jumpRotationZMin, jumpRotationZMax);
                 rotationsSet = true;
@@ -506,7 +506,7 @@ public class BullMovement : MonoBehaviour
                 rotationsSet = true;
             }
             // The peak is measured from tier2Height 3.3, and the landing is on the logged tier-1
-            // height, jumpStartHeight.
+            // height, tier1Height.
             if(!(transform.position.y >= tier2Height + jumpHeight))
             {
                 transform.Translate(0, Time.deltaTime * jumpSpeed, 0);
@@ -521,19 +521,19 @@ public class BullMovement : MonoBehaviour
         //land on tier1
         if(landOnTier1 == active)
         {
-            // This lands on jumpStartHeight, the logged tier-1 height, rather than on a fixed tier
+            // This lands on tier1Height, the logged tier-1 height, rather than on a fixed tier
             // value.
-            if(!(transform.position.y <= jumpStartHeight))
+            if(!(transform.position.y <= tier1Height))
             {
                 transform.Translate(0, Time.deltaTime * -landSpeed, 0);
                 transform.Rotate(Time.deltaTime * -jumpRotationXSpeed, 0, Time.deltaTime * -jumpRotationZSpeed);
             }
-            if(transform.position.y <= jumpStartHeight)
+            if(transform.position.y <= tier1Height)
             {
                 transform.rotation = new Quaternion(0, transform.rotation.y, transform.rotation.z, transform.rotation.w);
                 transform.rotation = new Quaternion(transform.rotation.x, transform.rotation.y, 0, transform.rotation.w);
                 
-                transform.position = new Vector3(transform.position.x, jumpStartHeight, transform.position.z);
+                transform.position = new Vector3(transform.position.x, tier1Height, transform.position.z);
                 Instantiate(particleExplosion, transform.position, Quaternion.Euler(90, 0, 0));
                 landOnTier1 = false;
                 jumpToTier1 = false;

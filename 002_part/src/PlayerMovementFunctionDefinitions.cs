@@ -79,7 +79,7 @@ public partial class PlayerMovement : MonoBehaviour
             // terms further down.
             dir.x = Input.acceleration.x;
             //you need to clamp these so that it doesn't exceed diagonal movement speed
-            if (dir.sqrMagnitude > 0.5f)
+            if (dir.sqrMagnitude > 1)
                 dir.Normalize();
             dir *= Time.deltaTime;
             //Deprecated so use transform.translate, for some reason works better in editor

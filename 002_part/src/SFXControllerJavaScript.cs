@@ -285,7 +285,6 @@ public class SFXControllerJavaScript : MonoBehaviour
 			{
 				this.currentVolume = this.revertToVolume;
 				this.revertVolume = false;
-				this.lowLevelBoost = false;
 			}
 		}
 		if (this.playDeathExplosion == flag)

@@ -107,8 +107,8 @@ public class CameraShiftBackAndForth : MonoBehaviour {
                 transform.position = Vector3.MoveTowards(transform.position, thirdPersonTarget.position, Time.deltaTime * speed);
             }
 
-            distanceFromTarget = Vector3.Distance(transform.position, new Vector3(randomXPosition, yStartPos, zStartPos));  
-            distanceFromLastTarget = Vector3.Distance(transform.position, new Vector3(lastXPosition, yStartPos, zStartPos));  
+            distanceFromTarget = Vector3.Distance(transform.localPosition, new Vector3(randomXPosition, yStartPos, zStartPos));  
+            distanceFromLastTarget = Vector3.Distance(transform.localPosition, new Vector3(lastXPosition, yStartPos, zStartPos));  
         }
     }
 }

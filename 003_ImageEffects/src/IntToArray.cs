@@ -1658,11 +1658,13 @@ public class IntToArray : MonoBehaviour
 
     void addToNum()
     {
-        // Adds numCountIncrement per tick. A negative increment counts down, and the digit logic
-        // follows either way.
+        // Adds numCountIncrement per tick. A negative increment counts down and rebuilds the
+        // display, so a place that drops away is hidden again.
         if(doesCycle == true)
         {
             num += numCountIncrement;
+            if (numCountIncrement < 0)
+                reset = true;
         }
         
         

@@ -38,6 +38,8 @@ public class ProjectileFireScript : MonoBehaviour
 
     void FireProjectile()
     {
+        // Before the spawn point is found there is nowhere to fire from, so the shot is skipped.
+        if (spawnPoint == null) return;
         // Left takes priority when both flags are true.
         if (fireLeft)
         {

@@ -34,14 +34,13 @@ public class TouchPhaseDrag : MonoBehaviour
 
     void Start()
     {
-        // Integer division: on a 1080-pixel-high screen this gives 10, not 10.8, so the default
-        // 43.35% upper bound lands at y 433.5 instead of 468.
-        screenResYIncrement = Screen.height / 100;
+        // One percent of the screen: 10.8 on a 1080-pixel-high screen.
+        screenResYIncrement = Screen.height / 100f;
         lowerBoundsY = lowerBoundsYPercentrFromBottom * screenResYIncrement;
         upperBoundsY = upperBoundsYPercentFromBottom * screenResYIncrement;
    
 
-        screenResXIncrement = Screen.width / 100;
+        screenResXIncrement = Screen.width / 100f;
         lowerBoundsX = lowerBoundsXPercentrFromLeft * screenResXIncrement;
         upperBoundsX = upperBoundsXPercentFromLeft * screenResXIncrement;
 
