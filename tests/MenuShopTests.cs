@@ -99,6 +99,13 @@ public class MenuShopTests : Stage
 		Assert.Equal(rolled, PlayerPrefs.GetInt("vehicle03Skill"));
 		Assert.True(Host.Named("Skill " + rolled).activeSelf);
 		Assert.False(Host.Named("AssignSkill").activeSelf);
+		// The next roll's pool leaves out the new skill, and reloading the skill builds the same pool again.
+		var skills = Get<SkillUnlockButton>("SkillButton");
+		int pool = skills.skillListCopy.Length;
+		Assert.DoesNotContain(rolled, skills.skillListCopy);
+		skills.setCurrentVehicleSkill = true;
+		Host.Run(1f);
+		Assert.Equal(pool, skills.skillListCopy.Length);
 	}
 
 	[Fact]
@@ -204,6 +211,17 @@ public class MenuShopTests : Stage
 		Host.Run(3f);
 		Assert.Equal(0f, Get<Light>("Blast Light 4").intensity);
 		Assert.True(Host.Named("ExplosionRise").transform.localPosition.z < riseZ - 3.5f);
+
+		// A blast that starts in its final position sits rise5 back from where it was placed.
+		ExplosionRise placed = null;
+		Host.Build(() =>
+		{
+			placed = Scenes.Make("PlacedRise", "Untagged", null, 0f, 0f, 8f).AddComponent<ExplosionRise>();
+			placed.rise5 = 4f;
+			placed.explosionStartsInFinalPosition = true;
+		});
+		Host.Run(0.5f);
+		Assert.Equal(4f, placed.transform.localPosition.z);
 	}
 
 	[Fact]

@@ -106,6 +106,7 @@ public class MenuVehiclesTests : Stage
 		Host.Run(1f);
 		Assert.Equal(X("Section 2"), X("Carousel"));
 		Assert.False(PlayerPrefs.HasKey("Active Vehicle"));
+		Assert.NotEqual("Frame Equipped", Look("Vehicle 02 Cubby"));
 	}
 
 	[Fact]

@@ -237,6 +237,11 @@ public class RunTests : Stage
 		Assert.False(bush.activeSelf);
 		Assert.Equal(11, bush.layer);
 		Assert.True(bush.transform.position.z > -15f);
+
+		// The older spawner lays one object once it is less than 90 ahead, then stops.
+		Host.Build(() => Scenes.Make("OldSpawner", "Untagged", null, 0f, 0f, 80f).AddComponent<OLDEnvironmentInstatiatorPrefab>().objs = new[] { Host.Prefab(Scenes.Make("Shrub")) });
+		Host.Run(0.5f);
+		Assert.Single(Host.All(), g => g.name == "Shrub(Clone)");
 	}
 
 	[Fact]

@@ -75,6 +75,24 @@ public class RunWorldTests : Stage
 		Assert.Equal(10, OreIconCounter.ore);
 		Assert.Equal("10", Counter("OreCounter"));
 		Assert.Equal(3.4f, icon.position.x, 3);
+
+		// Burst pieces placed without a start scale come back at their placed size when reused.
+		OreBurst shard = null;
+		OreBurstRealtime spark = null;
+		Host.Build(() =>
+		{
+			GameObject piece = Scenes.Make("PlainShard"), flash = Scenes.Make("PlainSpark");
+			piece.transform.localScale = flash.transform.localScale = Vector3.one * 0.3f;
+			shard = piece.AddComponent<OreBurst>();
+			spark = flash.AddComponent<OreBurstRealtime>();
+		});
+		Host.Run(0.1f);
+		foreach (Component burst in new Component[] { shard, spark })
+		{
+			burst.gameObject.SetActive(false);
+			burst.gameObject.SetActive(true);
+			Assert.Equal(Vector3.one * 0.3f, burst.transform.localScale);
+		}
 	}
 
 	[Fact]
@@ -232,6 +250,12 @@ public class RunWorldTests : Stage
 		Assert.Equal(0.75f, effects.pitch);
 		Host.Run(0.5f);
 		Assert.Equal(1f, effects.pitch);
+
+		// A source that plays on awake moves on to the vehicle's own first track.
+		GameObject awake = (GameObject)Object.Instantiate(music.gameObject);
+		awake.GetComponent<AudioSource>().playOnAwake = true;
+		Host.Step();
+		Assert.Equal("vehicle12Tracks 0", awake.GetComponent<AudioSource>().clip.name);
 	}
 
 	[Fact]
@@ -268,6 +292,18 @@ public class RunWorldTests : Stage
 		Host.Run(3f);
 		Assert.InRange(rig.position.x, -2f, 2f);
 		Assert.Equal(0f, rig.position.y + rig.position.z, 3);
+
+		// Under a parent that sits elsewhere the drift still reaches each target and heads for the next.
+		GameObject boom = Thing("Boom", 3f);
+		rig.SetParent(boom.transform, false);
+		int moves = 0;
+		for (int i = 0; i < 20; i++)
+		{
+			float before = rig.localPosition.x;
+			Host.Run(1f);
+			if (rig.localPosition.x != before) moves++;
+		}
+		Assert.True(moves >= 18);
 	}
 
 	[Fact]
@@ -286,6 +322,16 @@ public class RunWorldTests : Stage
 		Assert.True(Vector3.Distance(settled, new Vector3(12f, 4f, 0f)) <= 0.1f);
 		Host.Run(0.5f);
 		Assert.Equal(settled, side.localPosition);
+		// A shake burst peaks, then eases back to its rest amount.
+		Shake shake = side.GetComponent<Shake>();
+		shake.shakeBurst = true;
+		float peakAt = -1f;
+		for (int i = 0; i < 60 && shake.shakeBurst; i++)
+		{
+			Host.Step();
+			if (peakAt < 0f && shake.shakeAmount >= shake.shakeBurstIntensityMax) peakAt = Time.time;
+		}
+		Assert.True(peakAt > 0f && Time.time - peakAt > 0.1f);
 		float bend = VacuumShaders.CurvedWorld.CurvedWorld_Controller.get._V_CW_Bend_Y;
 		Assert.True(bend != 0f && Mathf.Abs(bend) <= 5f);
 		Assert.NotEqual(0f, chase.GetComponent<Camera>().projectionMatrix[6]);
@@ -312,6 +358,12 @@ public class RunWorldTests : Stage
 		Host.Run(1f);
 		Assert.True(bull.transform.position.y < -5f && bull.transform.position.x < -5f);
 		float z = bull.transform.position.z;
+		// It dies while touching the raised platform's side, which then goes.
+		GameObject platform = Thing("ElevatedPlatform");
+		Host.Touch(bull.gameObject, platform);
+		Host.Step();
+		platform.SetActive(false);
+		z = bull.transform.position.z;
 		Host.Touch(bull.gameObject, Thing("firewall"));
 		Assert.False(bull.gameObject.activeSelf);
 		Assert.Equal(z - 30f, bull.transform.position.z, 3);
@@ -326,6 +378,18 @@ public class RunWorldTests : Stage
 		Host.Run(1f);
 		Assert.Equal(0f, bull.transform.position.y);
 		Assert.Equal(3.5f, bull.transform.position.z, 1);
+
+		// Dropped to tier 2, a ramp there lands back on tier 2, and the climb lands on the tier it left.
+		bull.transform.position = new Vector3(-4f, 5f, 3.5f);
+		Host.Touch(bull.gameObject, Thing("DownTo2ndTier"));
+		Host.Run(1f);
+		Assert.Equal(3.3f, bull.transform.position.y, 3);
+		Host.Touch(bull.gameObject, Thing("Ramp"));
+		Host.Run(1.5f);
+		Assert.Equal(3.3f, bull.transform.position.y, 3);
+		Host.Touch(bull.gameObject, Thing("UpTo1stTier"));
+		Host.Run(1.5f);
+		Assert.Equal(5f, bull.transform.position.y, 3);
 	}
 
 	[Fact]
@@ -376,6 +440,43 @@ public class RunWorldTests : Stage
 		Assert.Equal(0f, spin.transform.localEulerAngles.z);
 		Assert.Equal(0f, still.transform.localEulerAngles.z);
 		Assert.NotEqual(0f, lowEnd.transform.localEulerAngles.z);
+
+		// Props placed turned keep that turn on the axes they do not swing, spin or rock on.
+		QualitySettings.level = 2;
+		NewRotateBackForth palm2 = null;
+		NewRotateBackForthNonDeltaTime buoy = null;
+		RotateContinuously held = null;
+		RotateBackAndForth sign = null;
+		Host.Build(() =>
+		{
+			palm2 = Scenes.Make("TurnedPalm").AddComponent<NewRotateBackForth>();
+			buoy = Scenes.Make("TurnedBuoy").AddComponent<NewRotateBackForthNonDeltaTime>();
+			foreach (Component prop in new Component[] { palm2, buoy }) prop.transform.localRotation = Quaternion.Euler(0f, 30f, 0f);
+			palm2.rotateOnZ = buoy.rotateOnX = true;
+			palm2.rotationAmount = buoy.rotationAmount = 8f;
+			GameObject mill = Scenes.Make("TurnedWindmill");
+			mill.transform.rotation = Quaternion.Euler(30f, 0f, 0f);
+			held = mill.AddComponent<RotateContinuously>();
+			held.resetToStartRotation = true;
+			held.rotationSpeed = 0f;
+			GameObject post = Scenes.Make("TurnedSign");
+			post.transform.rotation = Quaternion.Euler(0f, 10f, 0f);
+			sign = post.AddComponent<RotateBackAndForth>();
+			sign.rotateY = true;
+			sign.rotateIntervalY = 40f;
+			sign.rotateToY = 30f;
+			sign.currentRotationBuffer = 2f;
+		});
+		float signLow = 90f;
+		for (int i = 0; i < 600; i++)
+		{
+			Host.Step();
+			signLow = Mathf.Min(signLow, Mathf.DeltaAngle(0f, sign.transform.eulerAngles.y));
+		}
+		Assert.Equal(30f, palm2.transform.localEulerAngles.y, 2);
+		Assert.Equal(30f, buoy.transform.localEulerAngles.y, 2);
+		Assert.True(Quaternion.Angle(Quaternion.Euler(30f, 0f, 0f), held.transform.rotation) < 0.01f);
+		Assert.InRange(signLow, 5f, 12f);
 	}
 
 	[Fact]
