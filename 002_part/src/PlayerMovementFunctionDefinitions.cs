@@ -1460,6 +1460,12 @@ public partial class PlayerMovement : MonoBehaviour
             camera2.transform.localPosition = new Vector3(xStartPos, yStartPos, zStartPos) + (randomInsideSphere * shakeAmount * Time.timeScale);
 
             shakeLength -= Time.deltaTime * decreaseFactor;
+            // When the shake runs out, the cameras go back to their start position.
+            if (shakeLength <= 0)
+            {
+                camera1.transform.localPosition = new Vector3(xStartPos, yStartPos, zStartPos);
+                camera2.transform.localPosition = new Vector3(xStartPos, yStartPos, zStartPos);
+            }
         }
         else
         {
