@@ -46,10 +46,10 @@ public class RotateBackAndForth : MonoBehaviour
 
 	public void Start()
 	{
-		// Quaternion x/y/z scaled by 100 so they compare with the rounded per-frame values.
-		startRotationX = this.transform.rotation.x * 100f;
-		startRotationY = this.transform.rotation.y * 100f;
-		startRotationZ = this.transform.rotation.z * 100f;
+		// Quaternion x/y/z scaled by 100 and rounded so they compare with the rounded per-frame values.
+		startRotationX = Mathf.Round(this.transform.rotation.x * 100f);
+		startRotationY = Mathf.Round(this.transform.rotation.y * 100f);
+		startRotationZ = Mathf.Round(this.transform.rotation.z * 100f);
 	}
 
 	public void Update()
