@@ -357,13 +357,12 @@ public class RunWorldTests : Stage
 		Host.Touch(bull.gameObject, Thing("OverWaterL"));
 		Host.Run(1f);
 		Assert.True(bull.transform.position.y < -5f && bull.transform.position.x < -5f);
-		float z = bull.transform.position.z;
 		// It dies while touching the raised platform's side, which then goes.
 		GameObject platform = Thing("ElevatedPlatform");
 		Host.Touch(bull.gameObject, platform);
 		Host.Step();
 		platform.SetActive(false);
-		z = bull.transform.position.z;
+		float z = bull.transform.position.z;
 		Host.Touch(bull.gameObject, Thing("firewall"));
 		Assert.False(bull.gameObject.activeSelf);
 		Assert.Equal(z - 30f, bull.transform.position.z, 3);
